@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using Microsoft.VisualBasic.PowerPacks;
-using EQCSTools;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Xml.Linq;

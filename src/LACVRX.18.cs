@@ -143,11 +143,11 @@ namespace ZALROTO
                                 // degrees. Otherwise the angle is carried over unchanged. For
                                 // example, a start angle of 10 gives -10, then -10 + 15 = 5, then
                                 // 20 for three boxes of that kind.
-                                if ((Arr1Boxes[j - 1]) <= 2)
+                                if ((int)Arr1Boxes[j - 1] <= 2)
                                 {
                                     SAngle = SAngle + 15;
                                 }
-                                else if ((Arr1Boxes[j]) <= 2)
+                                else if ((int)Arr1Boxes[j] <= 2)
                                 {
                                     SAngle = SAngle + 7.5f;
                                 }
@@ -171,11 +171,11 @@ namespace ZALROTO
                         {
                             if (bArr2Flown)
                             {
-                                if ((Arr2Boxes[j - 1]) <= 2)
+                                if ((int)Arr2Boxes[j - 1] <= 2)
                                 {
                                     SAngle = SAngle + 15;
                                 }
-                                else if ((Arr2Boxes[j]) <= 2)
+                                else if ((int)Arr2Boxes[j] <= 2)
                                 {
                                     SAngle = SAngle + 7.5f;
                                 }
@@ -203,7 +203,7 @@ namespace ZALROTO
                             // corners 6 and 7. Other boxes use the midpoint of corners 0 and 3.
                             // The corners are offset by the array top or by the dragged position
                             // mXb/mYb.
-                            if ((Arr1Boxes[j]) <= 2)
+                            if ((int)Arr1Boxes[j] <= 2)
                             {
                                 p1.X = OffrX + (BoxesCoords1[j, 6].X + BoxesCoords1[j, 7].X) / 2;
                                 p1.Y = OffrY + (BoxesCoords1[j, 6].Y + BoxesCoords1[j, 7].Y) / 2;
@@ -232,7 +232,7 @@ namespace ZALROTO
                     {
                         if (bArr2Flown)
                         {
-                            if ((Arr2Boxes[j]) <= 2)
+                            if ((int)Arr2Boxes[j] <= 2)
                             {
                                 p1.X = OffrX + (BoxesCoords2[j, 6].X + BoxesCoords2[j, 7].X) / 2;
                                 p1.Y = OffrY + (BoxesCoords2[j, 6].Y + BoxesCoords2[j, 7].Y) / 2;
@@ -283,7 +283,7 @@ namespace ZALROTO
                         {
                             if (bArr1Flown)
                             {
-                                if ((Arr1Boxes[j]) <= 2)
+                                if ((int)Arr1Boxes[j] <= 2)
                                 {
                                     Pn.DashPattern = new float[] {
 									5,
@@ -320,7 +320,7 @@ namespace ZALROTO
                         {
                             if (bArr2Flown)
                             {
-                                if ((Arr2Boxes[j]) <= 2)
+                                if ((int)Arr2Boxes[j] <= 2)
                                 {
                                     Pn.DashPattern = new float[] {
 									5,

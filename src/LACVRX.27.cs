@@ -775,6 +775,25 @@ namespace ZALROTO
             }
         }
 
+        /// <summary>
+        /// A left click on the response graph puts the marker at that frequency and gives the
+        /// graph the focus, so the arrow keys move it on; dragging moves it with the mouse.
+        /// </summary>
+        private void panFR_MouseDown(object sender, MouseEventArgs e)
+        {
+            panFR.Focus();
+            panFR_MouseMove(sender, e);
+        }
+
+        private void panFR_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!bShowMarker || e.Button != MouseButtons.Left)
+                return;
+            Xmark = e.X;
+            GetMarkFreq();
+            panFRtxt.Refresh();
+        }
+
         private void tabCntrMain_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == System.Windows.Forms.Keys.Escape)

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.PowerPacks.Printing;
 using ZALROTO;
 
 namespace ZALROTO

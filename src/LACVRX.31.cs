@@ -3,10 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Resources;
-using SYNERIXGeneralFunctions;
-using VRXDefStruct;
-using Winforms_user_control;
-using Winforms_user_control.Support;
 
 namespace ZALROTO
 {  // Class LACVRX

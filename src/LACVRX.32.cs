@@ -24,7 +24,7 @@ namespace ZALROTO
 			if(rbSinglePointNo.Checked)
 			{
 				// The point controls are re-enabled only if a drawn array uses a flying frame.
-				if((bArr1Draw && Arr1Frame == FrameType.Flying) || (bArr2Draw && Arr2Frame == FrameType.Flying))
+				if((bArr1Draw && Arr1Frame == FrameOptions.ARRAYFRAME) || (bArr2Draw && Arr2Frame == FrameOptions.ARRAYFRAME))
 				{
 					lblFrPnt.Enabled = true;
 					lblRrPnt.Enabled = true;
@@ -136,7 +136,7 @@ namespace ZALROTO
 						}
 					}
 					// Check frame points
-					if(Arr1Frame == FrameType.Flying)
+					if(Arr1Frame == FrameOptions.ARRAYFRAME)
 					{
 						// Each later test runs only while nothing has been hit yet, so at most one
 						// point is reported per mouse move.

@@ -571,7 +571,9 @@ namespace ZALROTO
 			DlgPrn.Preview += new EventHandler(DlgPrn_Preview);
 
 			// Modify the preview dialog.
-			ToolStrip toolStrip1 = (ToolStrip)prevDlg.Controls[1];
+			// Mono's preview dialog has a ToolBar instead, whose own print button prints at once.
+			ToolStrip toolStrip1 = prevDlg.Controls.OfType<ToolStrip>().FirstOrDefault();
+			if (toolStrip1 != null) {
 			// Snapshot every preview toolbar item except the first (the stock print button) before
 			// the strip is cleared; only indices 0, 1 and 8 of this copy are re-added below.
 			ToolStripItem[] SaveItems = new ToolStripItem[toolStrip1.Items.Count - 1];
@@ -598,6 +600,7 @@ namespace ZALROTO
 
 			// Assign event handler to the print button.
 			printButton.Click += new EventHandler(printButton_Click);
+			}
 			
 			// Event handler
 			prnDoc.PrintPage += new PrintPageEventHandler(prnDoc_PrintPage);

@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using Microsoft.VisualBasic.PowerPacks; //for shape details
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
-using Microsoft.VisualBasic.PowerPacks.Printing;
 
 namespace ZALROTO {
 	public partial class LACVRX : System.Windows.Forms.Form {

@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 using vb = Microsoft.VisualBasic;
 using EQGraphControl;
-using EQGraph;
 using GL = VrMathLibrary.GL;
 using Debug = System.Diagnostics.Debug;
 using Process = System.Diagnostics.Process;

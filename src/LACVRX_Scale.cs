@@ -1,5 +1,4 @@
 using System.Drawing.Drawing2D;
-using Microsoft.VisualBasic.PowerPacks.Printing;
 using System.Windows.Forms;
 
 namespace ZALROTO

@@ -44,7 +44,7 @@ namespace ZALROTO
                 // We better not clear bSPLDataGood and Draw everything again!
                 return true;
             }
-            int IPValue = SpData.IPValue;
+            int[] IPValue = SpData.IPValue;
             SetSpData(IPValue);
             if (bgWorkerSPL.CancellationPending == true)
             {

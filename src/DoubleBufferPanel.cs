@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace ZALROTO
+{
+	/// <summary>
+	/// A panel that paints through a back buffer, so redrawn plots do not flicker. It can take the
+	/// focus, so a plot answers the keyboard after a click.
+	/// </summary>
+	public class DoubleBufferPanel : Panel
+	{
+		public DoubleBufferPanel()
+		{
+			this.SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.Selectable, true);
+		}
+	}
+}
