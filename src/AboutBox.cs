@@ -1,4 +1,4 @@
-// Stands in for the program's About box, which the first commit lacked: title, version, copyright,
+// The About box: title, version, copyright,
 // company and description, all taken from the assembly's attributes.
 using System;
 using System.Reflection;

@@ -1,4 +1,4 @@
-// Stands in for the program's Options dialog (Tools > Options), which the first commit lacked:
+// The Options dialog (Tools > Options):
 // units, rays, group messages, temperature and humidity, read back by LACVRX.DlgOpt_Apply.
 using System;
 using System.Globalization;

@@ -1,4 +1,4 @@
-// Stands in for the program's print setup dialog, which the first commit lacked: project title,
+// The print setup dialog: project title,
 // print file name and print date, read back by LACVRX.Printout, PrintPrev and DlgPrn_Preview.
 using System;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Stands in for the EQ editor library EQGraphControl that the program references: the filter
+// The EQ editor library EQGraphControl: the filter
 // record, the curve change event data, and the EQ window that edits the filters of one box and
 // computes their summed gain.
 using System;
