@@ -105,14 +105,14 @@ namespace ZALROTO
             // Hz maps to x=0, 200 Hz to 200 and 20 kHz to 600.
             CoefX = (float)(Xw / Math.Log10(1000.0));
             Graphics gr = e.Graphics;
-            // When a clipboard copy is requested, the frame is drawn once more into an EMF+ dual
-            // metafile with its own axis labels. The screen drawing below still runs afterwards.
+            // When a clipboard copy is requested, the frame is drawn once more into a bitmap with
+            // its own axis labels. The screen drawing below still runs afterwards.
             if (bClipboardFR)
             {
                 var hdc = gr.GetHdc();
                 try
                 {
-                    mf = new Metafile(hdc, EmfType.EmfPlusDual);
+                    mf = ClipboardMetafileHelper.NewCanvas(panFR);
                 }
                 catch (Exception ex)
                 {
@@ -122,7 +122,7 @@ namespace ZALROTO
                 // The HDC must be released before any further drawing on gr, because GDI+ calls
                 // fail while the device context is held.
                 gr.ReleaseHdc(hdc);
-                Graphics graph = Graphics.FromImage(mf);
+                Graphics graph = ClipboardMetafileHelper.CanvasGraphics(mf);
                 DrawGridFR(graph);
                 DrawFRmf(graph);
                 using (Pen pen = new Pen(Color.Black))
@@ -135,7 +135,7 @@ namespace ZALROTO
                 {
                     float height = font.GetHeight(graph);
                     // Level labels are right-aligned at a small negative x, so they fall left of
-                    // the frame. The metafile bounds grow to include them.
+                    // the frame. The bitmap's margin takes them in.
                     float xText = -height / 4f;
                     format.Alignment = StringAlignment.Far;
                     bool flag = false;

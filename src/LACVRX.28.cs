@@ -621,7 +621,7 @@ namespace ZALROTO
 
         /// <summary>
         /// Draws the array grid and cabinets. When bClipboard is set, the same drawing is first
-        /// rendered into an EMF+ dual metafile with axis labels and put on the clipboard.
+        /// rendered into a bitmap with axis labels and put on the clipboard.
         /// </summary>
         private void panelPlotA_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
@@ -646,22 +646,22 @@ namespace ZALROTO
 
 			#region clipboard copy
             if (bClipboard) {
-                // create Graphics for Metafile
+                // create Graphics for the copy
                 IntPtr hdc;
-                // The metafile takes its reference device from the screen HDC. The HDC is released
-                // before any drawing, because GDI+ calls on e.Graphics fail while it is held.
+                // The HDC is released before any drawing, because GDI+ calls on e.Graphics fail
+                // while it is held.
                 hdc = e.Graphics.GetHdc();
                 try {
-                    mf = new Metafile(hdc, EmfType.EmfPlusDual);
+                    mf = ClipboardMetafileHelper.NewCanvas(panelPlotA);
                 } catch (Exception ex) {
                     MessageBox.Show(ex.Message);
-                    // If metafile creation fails, this return skips ReleaseHdc and leaves
+                    // If the bitmap cannot be made, this return skips ReleaseHdc and leaves
                     // bClipboard set.
                     return;
                 }
                 e.Graphics.ReleaseHdc(hdc);
 
-                gr1 = Graphics.FromImage(mf);
+                gr1 = ClipboardMetafileHelper.CanvasGraphics(mf);
                 DrawGridArray(gr1);
                 using (Pen bPen = new Pen(Color.Black)) {
                     bPen.Width = 0.5f;
@@ -692,7 +692,7 @@ namespace ZALROTO
                     float y = YmaxPl * Hgr;
                     // Y labels are right-aligned at an x of xbase minus a quarter of the font
                     // height. With xbase at 0 this is just left of the panel's left edge in the
-                    // metafile.
+                    // copy.
                     float ypx = xbase - drawfH / 4f;
                     // The positive Y labels start one step above 0 and stop before YmaxPl. For
                     // example, with YmaxPl 10 and StepGr 2, the labels are 2, 4, 6 and 8.

@@ -2219,7 +2219,7 @@ namespace ZALROTO
 		float mY0;
 		float mYb;
 		float mYw0;
-		System.Drawing.Imaging.Metafile mf;
+		System.Drawing.Bitmap mf;
 		int nAng;
 		int nBotAng;
 		int nCalcNum;

@@ -474,8 +474,8 @@ namespace ZALROTO
 
             bBusy = false;
 
-            // A clipboard request reuses this frame. Pixels are read back from GL, wrapped in an
-            // EMF together with axis labels and the colour legend, and placed on the clipboard.
+            // A clipboard request reuses this frame. Pixels are read back from GL, drawn into a
+            // bitmap together with axis labels and the colour legend, and placed on the clipboard.
             // The flag is then cleared so this happens only once.
             if (bClipboard) {
                 int ix, iy;
@@ -496,7 +496,7 @@ namespace ZALROTO
 
                 IntPtr hMetafileDC = e.Graphics.GetHdc();
                 try {
-                    mf = new System.Drawing.Imaging.Metafile(hMetafileDC, System.Drawing.Imaging.EmfType.EmfPlusDual);
+                    mf = ClipboardMetafileHelper.NewCanvas(GLwin);
                 } catch (Exception ex) {
                     MessageBox.Show(ex.Message);
                     // This return skips bBusy reset? No, bBusy is already false here. It does skip
@@ -505,9 +505,9 @@ namespace ZALROTO
                 }
                 e.Graphics.ReleaseHdc(hMetafileDC);
 
-                Graphics g2 = Graphics.FromImage(mf);
+                Graphics g2 = ClipboardMetafileHelper.CanvasGraphics(mf);
 
-                // draw bitmap into metafile
+                // draw GL bitmap into the copy
                 g2.DrawImage(myBitmap, new Point(0, 0));
 
                 // Vertical

@@ -26,14 +26,12 @@ namespace ZALROTO
                 // Get the device context.
                 // метафайл по нашей grafike
                 IntPtr hdc = e.Graphics.GetHdc();
-                // Create the Metafile.
+                // Create the bitmap for the copy.
                 try
                 {
-                    // The metafile takes its reference from the panel's device context. The HDC
-                    // has to be released again before the Graphics object is used further, so the
-                    // failure path returns without releasing it.
-                    mf = new System.Drawing.Imaging.Metafile(hdc,
-                        System.Drawing.Imaging.EmfType.EmfPlusDual);
+                    // The HDC has to be released again before the Graphics object is used
+                    // further, so the failure path returns without releasing it.
+                    mf = ClipboardMetafileHelper.NewCanvas(panelRoom);
                 }
                 catch (Exception Err)
                 {
@@ -43,7 +41,7 @@ namespace ZALROTO
                 e.Graphics.ReleaseHdc(hdc);
                 // The clipboard copy is drawn into a separate Graphics with the grid, the room, a
                 // frame and axis labels. The labels and frame are not painted on screen.
-                grMem = Graphics.FromImage(mf);
+                grMem = ClipboardMetafileHelper.CanvasGraphics(mf);
                 DrawGrid(grMem, RW, RH);
                 System.Drawing.Drawing2D.SmoothingMode oldSMMem =
                     grMem.SmoothingMode;
@@ -105,7 +103,7 @@ namespace ZALROTO
             {
                 grMem.Dispose();
                 grMem = null;
-                // Putting the metafile on the clipboard is a one-shot action: the flag is cleared
+                // Putting the copy on the clipboard is a one-shot action: the flag is cleared
                 // here so later repaints draw only to the screen.
                 ClipboardMetafileHelper.PutEnhMetafileOnClipboard(this.Handle, mf);
                 this.bClipboard = false;
