@@ -944,6 +944,11 @@ namespace ZALROTO {
             panelPlotA.Refresh();
         }
 
+        private void exitToolStripMenuItem_Click(object sender, System.EventArgs e) {
+            // Closing goes through LACVRX_FormClosing, which asks to save a changed project.
+            Close();
+        }
+
         private void printToolStripMenuItem_Click(object sender, System.EventArgs e) {
             // Printing from the menu is ignored while the File menu is disabled.
             if(fileToolStripMenuItem.Enabled) {

@@ -685,6 +685,7 @@ namespace ZALROTO {
 		this.helpToolStripButton.Name = "helpToolStripButton";
 		this.helpToolStripButton.Size = new System.Drawing.Size(23, 22);
 		this.helpToolStripButton.Text = "He&lp";
+		this.helpToolStripButton.Click += new System.EventHandler(this.vRXLACHelpToolStripMenuItem_Click);
 		// 
 		// menuStrip1
 		// 
@@ -788,6 +789,7 @@ namespace ZALROTO {
 		this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
 		this.exitToolStripMenuItem.Size = new System.Drawing.Size(155, 22);
 		this.exitToolStripMenuItem.Text = "E&xit";
+		this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
 		// 
 		// editToolStripMenuItem
 		// 
@@ -804,18 +806,21 @@ namespace ZALROTO {
 		this.copyAcoustMapToClipboardToolStripMenuItem.Name = "copyAcoustMapToClipboardToolStripMenuItem";
 		this.copyAcoustMapToClipboardToolStripMenuItem.Size = new System.Drawing.Size(316, 22);
 		this.copyAcoustMapToClipboardToolStripMenuItem.Text = "Copy Acoustical Mapping plot to Clipboard";
+		this.copyAcoustMapToClipboardToolStripMenuItem.Click += new System.EventHandler(this.copyToClipboardToolStripMenuItem_Click);
 		// 
 		// copyFrRespToClipboardToolStripMenuItem
 		// 
 		this.copyFrRespToClipboardToolStripMenuItem.Name = "copyFrRespToClipboardToolStripMenuItem";
 		this.copyFrRespToClipboardToolStripMenuItem.Size = new System.Drawing.Size(316, 22);
 		this.copyFrRespToClipboardToolStripMenuItem.Text = "Copy Frequency Response graph to Clipboard";
+		this.copyFrRespToClipboardToolStripMenuItem.Click += new System.EventHandler(this.copyFrRespToClipboardToolStripMenuItem_Click);
 		// 
 		// copySuspToClipboardToolStripMenuItem
 		// 
 		this.copySuspToClipboardToolStripMenuItem.Name = "copySuspToClipboardToolStripMenuItem";
 		this.copySuspToClipboardToolStripMenuItem.Size = new System.Drawing.Size(316, 22);
 		this.copySuspToClipboardToolStripMenuItem.Text = "Copy Suspension Detail view to Clipboard";
+		this.copySuspToClipboardToolStripMenuItem.Click += new System.EventHandler(this.copyToClipboardToolStripMenuItem1_Click);
 		// 
 		// toolsToolStripMenuItem
 		// 
