@@ -1,0 +1,101 @@
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LACVRX.Tests
+{
+	public class PrintAndClipboardTests
+	{
+		static ZALROTO.LACVRX ShownForm()
+		{
+			var form = new ZALROTO.LACVRX();
+			form.Show();
+			Application.DoEvents();
+			return form;
+		}
+
+		// Closes without the save prompt, whose message box would stop the run.
+		static void CloseUnchanged(ZALROTO.LACVRX form)
+		{
+			form.Set("bFileChange", false);
+			form.Close();
+		}
+
+		static int DarkPixels(Bitmap bmp)
+		{
+			int n = 0;
+			for (int y = 0; y < bmp.Height; y++)
+				for (int x = 0; x < bmp.Width; x++)
+					if (bmp.GetPixel(x, y).GetBrightness() < 0.5f)
+						n++;
+			return n;
+		}
+
+		// One landscape letter page at 100 units an inch, printed the way the print controllers
+		// do: the document raises PrintPage with the page's graphics. Mono's preview controller
+		// needs an installed printer, so the page is drawn on a bitmap here.
+		static Bitmap PrintedPage(ZALROTO.LACVRX form)
+		{
+			var page = new Bitmap(1100, 850);
+			using (Graphics g = Graphics.FromImage(page))
+			{
+				g.Clear(Color.White);
+				var args = new PrintPageEventArgs(g, new Rectangle(100, 100, 900, 650), new Rectangle(0, 0, 1100, 850), new PageSettings());
+				form.Get<PrintDocument>("prnDoc").Call("OnPrintPage", args);
+			}
+			return page;
+		}
+
+		// Mono's X11 clipboard does not hand an image back to the program that holds it
+		// (Clipboard.GetImage gives null), so the image is read where its driver keeps it.
+		static Bitmap ClipboardImage()
+		{
+			object data = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11")
+				.GetField("Clipboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+			return (Bitmap)data.GetType().GetField("image_source", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(data);
+		}
+
+		[Fact]
+		public void PrintPage_DrawsTheReportWithTheProjectTitle()
+		{
+			var form = ShownForm();
+			int untitled = DarkPixels(PrintedPage(form));
+			form.Get<TextBox>("tbProjectC").Text = "Main Hall";
+			int titled = DarkPixels(PrintedPage(form));
+
+			Assert.True(untitled > 2000, "report drawn: " + untitled);
+			Assert.True(titled > untitled + 50, titled + " vs " + untitled);
+			CloseUnchanged(form);
+		}
+
+		[Fact]
+		public void EditCopyFrequencyResponse_PutsTheGraphWithItsLabelsOnTheClipboard()
+		{
+			var form = ShownForm();
+			Clipboard.SetText("before");
+
+			form.Get<ToolStripMenuItem>("copyFrRespToClipboardToolStripMenuItem").PerformClick();
+			Application.DoEvents();
+
+			Assert.True(Clipboard.ContainsImage());
+			Bitmap copy = ClipboardImage();
+			Control graph = form.Get<Control>("panFR");
+			// The frequency labels lie below the graph and reach past both its ends.
+			Assert.True(copy.Width > graph.Width && copy.Height > graph.Height, copy.Size + " vs " + graph.Size);
+			Assert.True(DarkPixels(copy) > 200, "drawn: " + DarkPixels(copy));
+			CloseUnchanged(form);
+		}
+
+		[Fact]
+		public void FileExit_ClosesTheWindow()
+		{
+			var form = ShownForm();
+			form.Set("bFileChange", false);
+			form.Get<ToolStripMenuItem>("exitToolStripMenuItem").PerformClick();
+			Application.DoEvents();
+			Assert.True(form.IsDisposed || !form.Visible);
+		}
+	}
+}
