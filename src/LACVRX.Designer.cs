@@ -2114,7 +2114,7 @@ namespace ZALROTO
 		float SinglePointaxisY1;
 		SpeakerData SpData;
 		int StAng;
-		float StepGr;
+		float StepGr = 3;
 		float TopFrameCGX1;
 		float TopFrameCGX2;
 		float TopFrameCGY1;
