@@ -285,14 +285,14 @@ namespace ZALROTO
             // hNum is the half-size in pixels of the diamond markers, so each diamond is 12 px
             // across its points.
             Int32 hNum=6;
-            // bFYes draws the top frame and is set only for EYEBOLT and BOTH. bRYes draws the
-            // bottom frame, for BOTH and EYEBOLT_ARRAYFRAME. FrD and FrH are the top frame depth
-            // and height. FrrD and FrrH are the bottom frame's.
+            // bFYes draws the top frame and is set only for EYEBOLT_MAINFRAME and BOTH. bRYes draws
+            // the bottom frame, for BOTH and EYEBOLT_ARRAYFRAME. FrD and FrH are the top frame
+            // depth and height. FrrD and FrrH are the bottom frame's.
             bool bFYes = true;
             bool bRYes = false;
             if (bArr1Draw == true)
             {
-                if (Arr1Frame == FrameOptions.EYEBOLT ||
+                if (Arr1Frame == FrameOptions.EYEBOLT_MAINFRAME ||
                     Arr1Frame == FrameOptions.BOTH)
                 {
                     FrD = Arr1FrameDepth;
@@ -306,9 +306,9 @@ namespace ZALROTO
                 }
                 else
                 {
-                    // For any frame option other than EYEBOLT and BOTH, there is no top frame. FrD
-                    // and FrH stay 0, and the ground-stack frame later draws with those zero
-                    // sizes.
+                    // For any frame option other than EYEBOLT_MAINFRAME and BOTH, there is no top
+                    // frame. FrD and FrH stay 0, and the ground-stack frame later draws with those
+                    // zero sizes.
                     bFYes = false;
                     if (Arr1Frame == FrameOptions.EYEBOLT_ARRAYFRAME)
                     {
@@ -320,7 +320,7 @@ namespace ZALROTO
             }
             else
             {
-                if (Arr2Frame == FrameOptions.EYEBOLT ||
+                if (Arr2Frame == FrameOptions.EYEBOLT_MAINFRAME ||
                     Arr2Frame == FrameOptions.BOTH)
                 {
                     FrD = Arr2FrameDepth;
@@ -1243,7 +1243,7 @@ namespace ZALROTO
                         p2_y = BoxesCoords2[i, 3].Y;
                     }
                     // This frame uses the top-frame sizes FrD and FrH, which are zero unless the
-                    // option is EYEBOLT or BOTH.
+                    // option is EYEBOLT_MAINFRAME or BOTH.
                     z[0] = new PointF((float)((p2_x - XminPl) * Wgr), (float)((YmaxPl - p2_y) * Hgr));
                     float x_pt = p2_x - (float)(FrD * cosSA);
                     float y_pt = p2_y + (float)(FrD * sinSA);
