@@ -282,15 +282,15 @@ namespace ZALROTO
 				} else {
 					rbSinglePointYes.Checked = true;
 				}
-				if (CableWeight1 == 0.0) {
+				if (CableWeight2 == 0.0) {
 					tbCableWeight.Text = "0";
 				} else {
 					// With nUnits equal to 1, the stored weight is shown as it is. Any other units
 					// value divides it by lb2kg for display.
 					if (nUnits == 1) {
-						tbCableWeight.Text = CableWeight1.ToString();
+						tbCableWeight.Text = CableWeight2.ToString();
 					} else {
-						tbCableWeight.Text = (CableWeight1 / lb2kg).ToString();
+						tbCableWeight.Text = (CableWeight2 / lb2kg).ToString();
 					}
 				}
 			} else {
@@ -319,13 +319,13 @@ namespace ZALROTO
 				} else {
 					rbSinglePointYes.Checked = true;
 				}
-				if (CableWeight2 == 0.0) {
+				if (CableWeight1 == 0.0) {
 					tbCableWeight.Text = "0";
 				} else {
 					if (nUnits == 1) {
-						tbCableWeight.Text = CableWeight2.ToString();
+						tbCableWeight.Text = CableWeight1.ToString();
 					} else {
-						tbCableWeight.Text = (CableWeight2 / lb2kg).ToString();
+						tbCableWeight.Text = (CableWeight1 / lb2kg).ToString();
 					}
 				}
 				if (bArr1Flown) {
@@ -435,13 +435,13 @@ namespace ZALROTO
 				} else {
 					rbSinglePointYes.Checked = true;
 				}
-				if (CableWeight2 == 0.0) {
+				if (CableWeight1 == 0.0) {
 					tbCableWeight.Text = "0";
 				} else {
 					if (nUnits == 1) {
-						tbCableWeight.Text = CableWeight2.ToString();
+						tbCableWeight.Text = CableWeight1.ToString();
 					} else {
-						tbCableWeight.Text = (CableWeight2 / lb2kg).ToString();
+						tbCableWeight.Text = (CableWeight1 / lb2kg).ToString();
 					}
 				}
 			} else {
@@ -468,13 +468,13 @@ namespace ZALROTO
 				} else {
 					rbSinglePointYes.Checked = true;
 				}
-				if (CableWeight1 == 0.0) {
+				if (CableWeight2 == 0.0) {
 					tbCableWeight.Text = "0";
 				} else {
 					if (nUnits == 1) {
-						tbCableWeight.Text = CableWeight1.ToString();
+						tbCableWeight.Text = CableWeight2.ToString();
 					} else {
-						tbCableWeight.Text = (CableWeight1 / lb2kg).ToString();
+						tbCableWeight.Text = (CableWeight2 / lb2kg).ToString();
 					}
 				}
 				if (bArr2Flown) {
