@@ -57,9 +57,9 @@ namespace ZALROTO
             // ArrNumBoxChange never sees an out-of-range count.
             this.ArrNumBoxChange(N, TB, true);
             // The array is recalculated only while the configuration tab is showing and that array
-            // is drawn without dual points.
+            // is drawn.
             if (this.tabCntrMain.SelectedTab == this.tabArrayConf&&
-                ((N == 1 && !this.bDualPoints1 & this.bArr1Draw)|| (N == 2 & !this.bDualPoints2 & this.bArr2Draw)))
+                ((N == 1 && this.bArr1Draw)|| (N == 2 & this.bArr2Draw)))
             {
                 this.Recalculate();
                 this.panelTopFrame.Refresh();
