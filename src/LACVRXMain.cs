@@ -338,8 +338,7 @@ namespace ZALROTO
 				{
 					Recalculate();
 					panelTextA.Refresh();
-					// The second test checks bDualPoints1 for array 2 as well.
-					if (((N == 1) && (bDualPoints1 == false)) || ((N == 2) && (bDualPoints1 == false)))
+					if (((N == 1) && (bDualPoints1 == false)) || ((N == 2) && (bDualPoints2 == false)))
 						panelTopFrame.Refresh();
 						
 				}
