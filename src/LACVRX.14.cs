@@ -238,7 +238,7 @@ namespace ZALROTO
 						this.cbArr1Box1M.Items.Add(this.SpksGround[i]);
 						this.cbArr1Box1C.Items.Add(this.SpksGround[i]);
 					}
-					if (this.Arr1BoxesGr[0] == BoxTypes.VRX921LA)
+					if (this.Arr1BoxesGr[0] == BoxTypes.VRX932LAP)
 					{
 						this.cbArr1Box1M.SelectedItem = this.SpksGround[0];
 						this.cbArr1Box1C.SelectedItem = this.SpksGround[0];
@@ -338,7 +338,7 @@ namespace ZALROTO
 						this.cbArr2Box1M.Items.Add(this.SpksGround[i]);
 						this.cbArr2Box1C.Items.Add(this.SpksGround[i]);
 					}
-					if (this.Arr2BoxesGr[0] == BoxTypes.VRX921LA)
+					if (this.Arr2BoxesGr[0] == BoxTypes.VRX932LAP)
 					{
 						this.cbArr2Box1M.SelectedItem = this.SpksGround[0];
 						this.cbArr2Box1C.SelectedItem = this.SpksGround[0];
