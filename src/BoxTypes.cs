@@ -14,9 +14,9 @@ namespace ZALROTO
 		VRX918S,
 		VRX915S,
 		None,
-		VRX932LA_2,
 		VRX921LA,
 		NONE = None,
+		VRX932LA_2 = VRX932LAP,
 		// Last full-range type: every type up to it is drawn and sent from 10 outline points.
 		TrueSoB118 = VRX928LA,
 		LACLT = VRX928LA,
