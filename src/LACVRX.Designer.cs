@@ -2049,7 +2049,7 @@ namespace ZALROTO
 		AboutBox DlgAbout;
 		DlgOptions DlgOpt;
 		DlgPrint DlgPrn;
-		DesignFactor DsgnFtr;
+		DesignFactor DsgnFtr = DesignFactor.DF5;
 		EQGraphControl.filter[,] Flts1;
 		EQGraphControl.filter[,] Flts1_0;
 		EQGraphControl.filter[,] Flts2;
