@@ -1,0 +1,257 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LACVRX.Tests
+{
+	// The Array Configuration tab driven as the user does: set a control, run its handler, read
+	// the rigging labels.
+	public class RiggingTests
+	{
+		const double Deg = Math.PI / 180;
+
+		static ZALROTO.LACVRX Start()
+		{
+			var form = new ZALROTO.LACVRX();
+			form.Show();
+			Application.DoEvents();
+			var tabs = form.Get<TabControl>("tabCntrMain");
+			tabs.SelectedTab = form.Get<TabPage>("tabArrayConf");
+			form.Raise("tabArrayConf_Enter", tabs);
+			Application.DoEvents();
+			return form;
+		}
+
+		// Closing saves the units to the user settings, so they go back to feet first.
+		static void Finish(ZALROTO.LACVRX form)
+		{
+			form.Set("nUnits", 1);
+			form.Set("bFileChange", false);
+			form.Close();
+			form.Dispose();
+		}
+
+		static void Type(ZALROTO.LACVRX form, string box, string text)
+		{
+			var tb = form.Get<TextBox>(box);
+			tb.Text = text;
+			form.Raise(box + "_Leave", tb);
+		}
+
+		static string Label(ZALROTO.LACVRX form, string name)
+		{
+			return form.Get<Label>(name).Text;
+		}
+
+		// Runs act and closes the message box it opens, as the user's OK or Cancel; returns its title.
+		static string Dismissed(Action act)
+		{
+			string title = null;
+			using (var tm = new Timer { Interval = 100 })
+			{
+				tm.Tick += (o, e) =>
+				{
+					foreach (Form f in Application.OpenForms)
+						if (f.GetType().Name == "MessageBoxForm")
+						{
+							title = f.Text;
+							tm.Stop();
+							f.Close();
+							return;
+						}
+				};
+				tm.Start();
+				act();
+			}
+			return title;
+		}
+
+		static float Spec(ZALROTO.LACVRX form, string name)
+		{
+			return Convert.ToSingle(form.Get<object>("data").Get<object>(name));
+		}
+
+		[Fact]
+		public void FlownArray_GivesWeightsAndPointLoadsFromCabinetData()
+		{
+			var form = Start();
+			form.Get<ComboBox>("cbArr1Box1C").SelectedIndex = 0; // 932LAP
+			Type(form, "tbArr1AngleC", "-10");
+			Type(form, "tbCableWeight", "20");
+			form.Get<ComboBox>("cbRearPoint").SelectedIndex = 3; // hole 5
+			Type(form, "tbArr1BoxNumC", "3");
+
+			// Cabinets from Data: each hangs from the front bottom corner of the one above, turned
+			// 15 degrees further down, its centre of gravity CGdiag from its top front corner.
+			double w = Spec(form, "BoxWeight_932LAP"), h = Spec(form, "BHeight_932LAP");
+			double diag = Spec(form, "CGdiag_932LAP"), ang = Convert.ToDouble(form.Get<object>("data").Get<object>("CGang_932LAP"));
+			double sa = -10, px = 0, moment = 0;
+			for (int j = 0; j < 3; j++)
+			{
+				double a = (sa - 15 * j) * Deg;
+				moment += w * (px - diag * Math.Cos(a + ang));
+				px += h * Math.Sin(a);
+			}
+			// The code's array frame: 13 lbs with its centre 0.8408 ft back, 25/12 ft deep and 1/6 ft
+			// high; the cable weighs at the frame's rear end. Both lie along the frame, tilted like
+			// the top box (splay angle + 7.5).
+			double frame = 13, cable = 20, depth = 25.0 / 12, f = (sa + 7.5) * Deg;
+			double cw = (0.84083337 * frame + depth * cable) / (frame + cable);
+			moment += (frame + cable) * (-(1.0 / 12) * Math.Sin(f) - cw * Math.Cos(f));
+			double total = 3 * w + frame + cable;
+			double cgx = moment / total;
+			// Frame holes 1 and 5, 1/12 ft below the frame top, turned the other way round.
+			double r = -f, holeY = 1.0 / 12;
+			double front = -(1.0 / 12 * Math.Cos(r) - holeY * Math.Sin(r));
+			double rear = -((14.0 / 12 + 3 * 5.0 / 24) * Math.Cos(r) - holeY * Math.Sin(r));
+			double frontLoad = total * (cgx - rear) / (front - rear);
+
+			Assert.Equal(3 * w, form.Get<float>("TotalBoxWeight1"));
+			Assert.Equal("189 lbs", Label(form, "lblTotalWeightSusp"));
+			Assert.Equal((int)(frontLoad + 0.5) + " lbs", Label(form, "lblFrFigPntLoad"));
+			Assert.Equal((int)(total - frontLoad + 0.5) + " lbs", Label(form, "lblRrFigPntLoad"));
+			Assert.Equal((front - rear).ToString("F01") + " ft", Label(form, "lblRigPntSpan"));
+			Assert.Equal("", form.Get<string>("ErrMessage"));
+			Finish(form);
+		}
+
+		[Fact]
+		public void FrameOptions_AddFrameWeightAndGivePointLoadsOnlyOnTheArrayFrame()
+		{
+			var form = Start();
+			var cbFrame = form.Get<ComboBox>("cbFrame");
+			float boxes = 4 * Spec(form, "BoxWeight_932LA_1");
+
+			cbFrame.SelectedIndex = 1; // Eyebolt: no frame, no pick points
+			Assert.Equal(boxes + " lbs", Label(form, "lblTotalWeightSusp"));
+			Assert.Equal("", Label(form, "lblFrFigPntLoad") + Label(form, "lblRigPntSpan"));
+			Assert.False(form.Get<ComboBox>("cbRearPoint").Enabled);
+			Assert.False(form.Get<GroupBox>("grbSinglePnt").Enabled);
+
+			cbFrame.SelectedIndex = 2; // Eyebolt + array frame underneath
+			Assert.Equal(boxes + 13 + " lbs", Label(form, "lblTotalWeightSusp"));
+			Assert.Equal("", Label(form, "lblFrFigPntLoad"));
+
+			cbFrame.SelectedIndex = 0; // Array frame with front and rear points
+			Assert.Equal(boxes + 13 + " lbs", Label(form, "lblTotalWeightSusp"));
+			Assert.NotEqual("", Label(form, "lblFrFigPntLoad"));
+			Assert.Equal("1.9 ft", Label(form, "lblRigPntSpan"));
+			Assert.True(form.Get<ComboBox>("cbRearPoint").Enabled);
+			Assert.True(form.Get<GroupBox>("grbSinglePnt").Enabled);
+			Finish(form);
+		}
+
+		[Fact]
+		public void SinglePoint_DropsPointLoadsAndHangsThePickOverTheCentreOfGravity()
+		{
+			var form = Start();
+			form.Get<RadioButton>("rbSinglePointYes").Checked = true;
+			Assert.False(form.Get<bool>("bDualPoints1"));
+			Assert.Equal("", Label(form, "lblFrFigPntLoad") + Label(form, "lblRrFigPntLoad") + Label(form, "lblRigPntSpan"));
+			Assert.False(form.Get<ComboBox>("cbRearPoint").Enabled);
+			Assert.Equal("197 lbs", Label(form, "lblTotalWeightSusp"));
+			form.Get<Panel>("panelPlotA").Refresh();
+			Assert.Equal(form.Get<float>("CGXaxis1"), form.Get<float>("SinglePointaxisX1"));
+
+			form.Get<RadioButton>("rbSinglePointNo").Checked = true;
+			Assert.True(form.Get<bool>("bDualPoints1"));
+			Assert.Equal("61 lbs", Label(form, "lblFrFigPntLoad"));
+			Assert.Equal("136 lbs", Label(form, "lblRrFigPntLoad"));
+			Finish(form);
+		}
+
+		[Fact]
+		public void DesignFactor_StartsAtFiveToOneAndTenToOneRefusesFour932LAP()
+		{
+			var form = Start();
+			Assert.True(form.Get<RadioButton>("rbDF5_1").Checked);
+			form.Get<ComboBox>("cbArr1Box1C").SelectedIndex = 0; // 4 x 932LAP on the array frame
+			Assert.Equal("", form.Get<string>("ErrMessage"));
+
+			form.Get<RadioButton>("rbDF10_1").Checked = true;
+			Assert.Equal("Total Weight Exceeds Load Limit", form.Get<string>("ErrMessage"));
+
+			form.Get<RadioButton>("rbDF7_1").Checked = true;
+			Assert.Equal("", form.Get<string>("ErrMessage"));
+			Finish(form);
+		}
+
+		[Fact]
+		public void BoxCount_RefusesTextThatIsNoCountInRange()
+		{
+			var form = Start();
+			Assert.Equal("ERROR", Dismissed(() => Type(form, "tbArr1BoxNumC", "x")));
+			Assert.Equal(4, form.Get<int>("nArr1BoxNum"));
+
+			Assert.Equal("WRONG NUMBER OF BOXES!", Dismissed(() => Type(form, "tbArr1BoxNumC", "9")));
+			Assert.Equal("4", form.Get<TextBox>("tbArr1BoxNumC").Text);
+			Assert.Equal(4, form.Get<int>("nArr1BoxNum"));
+			Assert.Equal("197 lbs", Label(form, "lblTotalWeightSusp"));
+			Finish(form);
+		}
+
+		[Fact]
+		public void CableWeight_BelongsToTheArraySelectedByItsLamp()
+		{
+			var form = Start();
+			var left = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
+			Type(form, "tbCableWeight", "50");
+			Assert.Equal("247 lbs", Label(form, "lblTotalWeightSusp"));
+
+			form.Call("Arr2LampC_MouseClick", form.Get<Control>("Arr2LampC"), left);
+			Assert.Equal("0", form.Get<TextBox>("tbCableWeight").Text);
+			Assert.Equal("197 lbs", Label(form, "lblTotalWeightSusp"));
+
+			form.Call("Arr1LampC_MouseClick", form.Get<Control>("Arr1LampC"), left);
+			Assert.Equal("50", form.Get<TextBox>("tbCableWeight").Text);
+			Assert.Equal(0f, form.Get<float>("CableWeight2"));
+			Finish(form);
+		}
+
+		[Fact]
+		public void GroundStack_IsGroundSupportedAndKeepsIts932LAPThroughFlown()
+		{
+			var form = Start();
+			var left = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
+			form.Call("Arr1Ground_MouseClick", form.Get<Control>("Arr1GroundC"), left);
+			Assert.Equal("Ground Supported", Label(form, "lblFrPntMsg"));
+			Assert.Equal("0 ft", Label(form, "lblRigPntSpan"));
+
+			form.Get<ComboBox>("cbArr1Box1C").SelectedIndex = 0; // 932LAP
+			form.Call("Arr1Flown_MouseClick", form.Get<Control>("Arr1FlownC"), left);
+			form.Call("Arr1Ground_MouseClick", form.Get<Control>("Arr1GroundC"), left);
+			Assert.Equal("932LAP", form.Get<ComboBox>("cbArr1Box1C").SelectedItem);
+			Assert.Equal("932LAP", form.Get<ComboBox>("cbArr1Box2C").SelectedItem);
+			Finish(form);
+		}
+
+		[Fact]
+		public void Array2Angle_RepaintsTheSinglePointMarkerOfArray2()
+		{
+			var form = Start();
+			var left = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
+			form.Call("Arr2LampC_MouseClick", form.Get<Control>("Arr2LampC"), left);
+			form.Get<RadioButton>("rbSinglePointYes").Checked = true;
+			int paints = 0;
+			form.Get<Control>("panelTopFrame").Paint += (o, e) => paints++;
+
+			Type(form, "tbArr2AngleC", "10");
+			Assert.True(paints > 0);
+			Finish(form);
+		}
+
+		[Fact]
+		public void MetricUnits_ShowKilogramsAndMetres()
+		{
+			var form = Start();
+			var dlg = form.Get<ZALROTO.DlgOptions>("DlgOpt");
+			dlg.nUnits = 2;
+			form.Call("DlgOpt_Apply", dlg, EventArgs.Empty);
+			Assert.Equal((int)(197 / 2.2046 + 0.5) + " kg", Label(form, "lblTotalWeightSusp"));
+			Assert.Equal((int)(form.Get<float>("FrFigPntLoad1") / 2.2046 + 0.5) + " kg", Label(form, "lblFrFigPntLoad"));
+			Assert.Equal((form.Get<float>("ArrayHeight1") / 3.281f).ToString("F02") + " m", Label(form, "lblArrayHeight"));
+			Assert.Equal("(kg)", Label(form, "lblCableWeight"));
+			Finish(form);
+		}
+	}
+}
