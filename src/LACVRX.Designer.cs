@@ -2049,7 +2049,7 @@ namespace ZALROTO
 		AboutBox DlgAbout;
 		DlgOptions DlgOpt;
 		DlgPrint DlgPrn;
-		DesignFactor DsgnFtr;
+		DesignFactor DsgnFtr = DesignFactor.DF5;
 		EQGraphControl.filter[,] Flts1;
 		EQGraphControl.filter[,] Flts1_0;
 		EQGraphControl.filter[,] Flts2;
@@ -2114,7 +2114,7 @@ namespace ZALROTO
 		float SinglePointaxisY1;
 		SpeakerData SpData;
 		int StAng;
-		float StepGr;
+		float StepGr = 3;
 		float TopFrameCGX1;
 		float TopFrameCGX2;
 		float TopFrameCGY1;
