@@ -130,11 +130,8 @@ namespace ZALROTO
 							if (ArrayMinY2 > y)
 							{
 								ArrayMinY2 = y;
-								// This branch is for array 2 but writes Arr1BotX/Arr1BotY, offset
-								// by Arr2TopX/Y. When both arrays are flown and enabled, array 2
-								// overwrites the bottom point set by array 1.
-								Arr1BotX = x + Arr2TopX;
-								Arr1BotY = y + Arr2TopY;
+								Arr2BotX = x + Arr2TopX;
+								Arr2BotY = y + Arr2TopY;
 							}
 						}
 					}
