@@ -469,11 +469,13 @@ namespace ZALROTO
                             {
                                 k1.Y = dYr;
                             }
+                            else if ((nUnits == 1))
+                            {
+                                k1.Y = dYr + RH;
+                            }
                             else
                             {
-                                // The ceiling height here is not converted with m2Ft, unlike the
-                                // other wall coordinates.
-                                k1.Y = dYr + RH;
+                                k1.Y = dYr + RH * m2Ft;
                             }
                             k2.Y = k1.Y;
                             if (LineSLineS(k1, k2, p1, p2, out dtmp))
