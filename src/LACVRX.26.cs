@@ -194,7 +194,10 @@ namespace ZALROTO
                 float fSPL = 0f, fxc, fyc;
                 // Computes the level at the new seat. The result is shown in lblPos.
                 GetCompFR1(1, iFr0, iFrSub, iFrTop, out fSPL, out fxc, out fyc);
-                lblPos.Text = mX0.ToString(Form01) + Sep + " " + mY0.ToString(Form01) + ": " + fSPL.ToString(Form01) + " dB"; // show dB at seat location
+                if (nUnits == 1)
+                    lblPos.Text = mX0.ToString(Form01) + Sep + " " + mY0.ToString(Form01) + ": " + fSPL.ToString(Form01) + " dB"; // show dB at seat location
+                else
+                    lblPos.Text = (mX0 / m2Ft).ToString(Form01) + Sep + " " + (mY0 / m2Ft).ToString(Form01) + ": " + fSPL.ToString(Form01) + " dB"; // show dB at seat location
                 // show position indicator over dB at seat location in 3-D plots
                 bShowP = true;
             }
