@@ -164,6 +164,11 @@ namespace LACVRX.Tests
 				Assert.All(colours, c => Assert.Contains(c, v => v > 0));
 				Assert.All(colours, c => Assert.True(c.All(v => v >= 0 && v <= 1)));
 
+				// With the OpenGL stand-in drawing nothing, a click on the map reads out its level there.
+				f.Call("GLwin_MouseDown", f.Get<Control>("GLwin"), new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0));
+				float cell = f.Get<float[,,]>("SPL")[200, f.Get<int>("nPlaneHeight") - 200, f.Get<int>("iFr0")];
+				Assert.EndsWith(": " + cell.ToString("F1") + " dB", f.Get<Label>("lblPos").Text);
+
 				Enter(f, "tbArr1TopY", "20", "tbArr1TopY_Leave");
 				WaitFor(f, "bgWorker");
 				float[] moved = MapSample(f);
@@ -408,7 +413,7 @@ namespace LACVRX.Tests
 		}
 
 		[Fact]
-		public void RaysAimedUp_EndAtTheCeilingInMetres()
+		public void MetricUnits_RaysReachTheCeilingAndTheMapReadsOutInMetres()
 		{
 			using (var f = Open())
 			{
@@ -424,6 +429,13 @@ namespace LACVRX.Tests
 				float m2Ft = f.Get<float>("m2Ft");
 				Assert.Equal((f.Get<float>("YGrmin") + f.Get<float>("RH")) * m2Ft, end.Y, 3);
 				Assert.Equal(25, Math.Atan2(end.Y - st.Y, end.X - st.X) * 180 / Math.PI, 1);
+
+				f.Get<RadioButton>("rbColMap").Checked = true;
+				f.Call("GLwin_MouseDown", f.Get<Control>("GLwin"), new MouseEventArgs(MouseButtons.Left, 1, 200, 100, 0));
+				float x = 200 * f.Get<float>("RW") / f.Get<int>("nPlaneWidth") + f.Get<float>("XGrmin");
+				float y = (1 - 100f / f.Get<int>("nPlaneHeight")) * f.Get<float>("RH") + f.Get<float>("YGrmin");
+				Assert.StartsWith(x.ToString("F1") + ", " + y.ToString("F1") + ": ", f.Get<Label>("lblPos").Text);
+				WaitFor(f, "bgWorker");
 
 				opt.GetType().GetField("nUnits").SetValue(opt, 1);
 				f.Call("DlgOpt_Apply", opt, EventArgs.Empty);
