@@ -623,9 +623,9 @@ namespace ZALROTO
                 // Start FR calc:
                 StartFRcalc();
 
-                // A cancel requested together with restartWorkerIso reruns the worker at once.
-                // Frequencies not yet marked good are picked up again.
-                if (e.Cancelled && restartWorkerIso)
+                // A restart requested while the run was busy reruns the worker at once, whether or
+                // not the run saw the cancel. Frequencies not yet marked good are picked up again.
+                if (restartWorkerIso)
                 {
                     lblProgress.Text = "Progress:";
                     lblProgress.Refresh();

@@ -882,9 +882,10 @@ namespace ZALROTO
 				}
 				return;
 			}
-			// A cancel requested for a restart starts a fresh run. RunWorkerAsync is allowed here
-			// because the worker is no longer busy once this event fires.
-			if (e.Cancelled && restartWorkerSPL == true)
+			// A restart requested while the run was busy starts a fresh run, whether or not the run
+			// saw the cancel before it ended. RunWorkerAsync is allowed here because the worker is
+			// no longer busy once this event fires.
+			if (restartWorkerSPL == true)
 			{
 				lblProgress.Text = "Progress:";
 				pbProgress.Value = 0;
