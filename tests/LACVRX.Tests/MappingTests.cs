@@ -185,10 +185,33 @@ namespace LACVRX.Tests
 		}
 
 		[Fact]
-		public void Workers_CancelAndRestartWithTheNewInputWhenItChangesWhileBusy()
+		public void Workers_RestartWithTheNewInputWhenItChangesWhileTheyAreBusy()
 		{
 			using (var f = Open())
 			{
+				var cb = f.Get<ComboBox>("cbFreq1");
+				// The SPL run for one band ends before the form has taken its result, the next
+				// band is chosen in the same handler: the run is done again for the new band.
+				cb.SelectedIndex = 13;
+				Thread.Sleep(500);
+				Assert.True(f.Get<BackgroundWorker>("bgWorkerSPL").IsBusy);
+				cb.SelectedIndex = 19;
+				WaitFor(f, "bgWorkerSPL");
+				Assert.True(f.Get<bool[]>("bSPLDataGood")[0]);
+				Assert.All(Column(f.Get<float[][,]>("SPLpl0")[0], 19), v => Assert.InRange(v, 60f, 140f));
+
+				f.Get<RadioButton>("rbISO").Checked = true;
+				WaitFor(f, "bgWorkerIso");
+				cb.SelectedIndex = 13;
+				Thread.Sleep(500);
+				Assert.True(f.Get<BackgroundWorker>("bgWorkerIso").IsBusy);
+				cb.SelectedIndex = 16;
+				WaitFor(f, "bgWorkerIso");
+				Assert.Equal(16, f.Get<int>("nFreqInd1"));
+				Assert.True(f.Get<bool[]>("bIsoDataGood")[0]);
+
+				// The map pass for one band is still running when another band is chosen: it is
+				// cancelled and both passes are done for the new band.
 				var worker = f.Get<BackgroundWorker>("bgWorker");
 				int progress = 0;
 				worker.ProgressChanged += (s, e) => progress++;
@@ -196,8 +219,7 @@ namespace LACVRX.Tests
 				Assert.True(worker.IsBusy);
 				f.Get<RadioButton>("rbFreq3").Checked = true;
 				WaitFor(f, "bgWorker");
-				int fr = f.Get<ComboBox>("cbFreq3").SelectedIndex;
-				Assert.Equal(fr, f.Get<int>("iFr0"));
+				Assert.Equal(f.Get<ComboBox>("cbFreq3").SelectedIndex, f.Get<int>("iFr0"));
 				Assert.Equal(2, f.Get<int>("nCalcNum"));
 				Assert.All(MapSample(f), v => Assert.InRange(v, 40f, 160f));
 				Assert.True(progress > 2);
