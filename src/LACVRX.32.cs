@@ -350,7 +350,7 @@ namespace ZALROTO
 							{
 								bEnableAllBtn1_0[i] = bEnableAllBtn1[i];
 								for(j = 0; j < FilterCount; j++)
-									FltsCalc1_0[i, j] = Flts1[i, j];
+									FltsCalc1_0[i, j] = FltsCalc1[i, j];
 							}
 						}
 						else
@@ -359,7 +359,7 @@ namespace ZALROTO
 							{
 								bEnableAllBtnGr1_0[i] = bEnableAllBtnGr1[i];
 								for(j = 0; j < FilterCount; j++)
-									FltsCalc1_0[i, j] = FltsGr1[i, j];
+									FltsCalc1_0[i, j] = FltsCalc1[i, j];
 							}
 						}
 					}
@@ -371,7 +371,7 @@ namespace ZALROTO
 							{
 								bEnableAllBtn2_0[i] = bEnableAllBtn2[i];
 								for(j = 0; j < FilterCount; j++)
-									FltsCalc2_0[i, j] = Flts2[i, j];
+									FltsCalc2_0[i, j] = FltsCalc2[i, j];
 							}
 						}
 						else
@@ -380,7 +380,7 @@ namespace ZALROTO
 							{
 								bEnableAllBtnGr2_0[i] = bEnableAllBtnGr2[i];
 								for(j = 0; j < FilterCount; j++)
-									FltsCalc2_0[i, j] = FltsGr2[i, j];
+									FltsCalc2_0[i, j] = FltsCalc2[i, j];
 							}
 						}
 					}

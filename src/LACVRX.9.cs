@@ -210,7 +210,7 @@ namespace ZALROTO
                     {
                         bEnableAllBtn1[i] = bEnableAllBtn1_0[i];
                         for (int j = 0; j < FilterCount; j++)
-                            Flts1[i, j] = FltsCalc1_0[i, j];
+                            FltsCalc1[i, j] = FltsCalc1_0[i, j];
                     }
                 }
                 else
@@ -219,7 +219,7 @@ namespace ZALROTO
                     {
                         bEnableAllBtnGr1[i] = bEnableAllBtnGr1_0[i];
                         for (int j = 0; j < FilterCount; j++)
-                            FltsGr1[i, j] = FltsCalc1_0[i, j];
+                            FltsCalc1[i, j] = FltsCalc1_0[i, j];
                     }
                 }
             }
@@ -231,7 +231,7 @@ namespace ZALROTO
                     {
                         bEnableAllBtn2[i] = bEnableAllBtn2_0[i];
                         for (int j = 0; j < FilterCount; j++)
-                            Flts2[i, j] = FltsCalc2_0[i, j];
+                            FltsCalc2[i, j] = FltsCalc2_0[i, j];
                     }
                 }
                 else
@@ -240,7 +240,7 @@ namespace ZALROTO
                     {
                         bEnableAllBtnGr2[i] = bEnableAllBtnGr2_0[i];
                         for (int j = 0; j < FilterCount; j++)
-                            FltsGr2[i, j] = FltsCalc2_0[i, j];
+                            FltsCalc2[i, j] = FltsCalc2_0[i, j];
                     }
                 }
             }

@@ -59,6 +59,8 @@ namespace EQGraphControl
 
 		filter[] flts;
 		bool bEnableAll;
+		filter[] fltsLoaded;	// as the program last loaded them, for Cancel to put back
+		bool bEnableAllLoaded;
 		bool bLoading;		// set while the program loads values, so no event is raised
 		int nArray, nBox;
 
@@ -88,6 +90,8 @@ namespace EQGraphControl
 				flts[i].slope = 6;
 			}
 			bEnableAll = enableAll;
+			fltsLoaded = (filter[])flts.Clone();
+			bEnableAllLoaded = enableAll;
 			BuildLayout(filterCount);
 			bLoading = true;
 			for (int i = 0; i < filterCount; i++)
@@ -115,6 +119,7 @@ namespace EQGraphControl
 		public void SetEnableAll(bool b)
 		{
 			bEnableAll = b;
+			bEnableAllLoaded = b;
 			bLoading = true;
 			chkEnableAll.Checked = b;
 			bLoading = false;
@@ -130,6 +135,7 @@ namespace EQGraphControl
 		public void updateControls(int index, filter f)
 		{
 			flts[index] = f;
+			fltsLoaded[index] = f;
 			bLoading = true;
 			LoadRow(index);
 			bLoading = false;
@@ -359,7 +365,7 @@ namespace EQGraphControl
 				UpdateGraph(this, EventArgs.Empty);
 		}
 
-		// OK and Cancel only hide the window; the program keeps the instance and reopens it.
+		// OK and Cancel hide the window; the program keeps the instance and reopens it.
 		void btnOK_Click(object sender, EventArgs e)
 		{
 			if (CloseOK != null)
@@ -369,6 +375,7 @@ namespace EQGraphControl
 
 		void btnCancel_Click(object sender, EventArgs e)
 		{
+			Revert();
 			if (CloseCancel != null)
 				CloseCancel(this, EventArgs.Empty);
 			Hide();
@@ -378,8 +385,27 @@ namespace EQGraphControl
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
 			if (e.CloseReason == CloseReason.UserClosing && CloseCancel != null)
+			{
+				Revert();
 				CloseCancel(this, EventArgs.Empty);
+			}
 			base.OnFormClosing(e);
+		}
+
+		// Cancel puts back the filters and "enable all" as the program last loaded them, so the
+		// program reads the gains of the box as they were (GetGain in its CloseCancel handler).
+		void Revert()
+		{
+			bLoading = true;
+			for (int i = 0; i < flts.Length; i++)
+			{
+				flts[i] = fltsLoaded[i];
+				LoadRow(i);
+			}
+			bEnableAll = bEnableAllLoaded;
+			chkEnableAll.Checked = bEnableAll;
+			bLoading = false;
+			panGraph.Invalidate();
 		}
 
 		#endregion Controls
