@@ -442,6 +442,7 @@ namespace ZALROTO
 						contMenuGroup.Items[0].Enabled = false;
 						contMenuGroup.Items[1].Enabled = true;
 						contMenuGroup.Items[2].Enabled = false;
+						contMenuGroup.Tag = 1;
 						contMenuGroup.Show(panelGroup1M, e.Location);
 					}
 				}
@@ -487,6 +488,7 @@ namespace ZALROTO
 						contMenuGroup.Items[0].Enabled = false;
 						contMenuGroup.Items[1].Enabled = true;
 						contMenuGroup.Items[2].Enabled = false;
+						contMenuGroup.Tag = 1;
 						contMenuGroup.Show(panelGroup1C, e.Location);
 					}
 				}
@@ -532,6 +534,7 @@ namespace ZALROTO
 						contMenuGroup.Items[0].Enabled = false;
 						contMenuGroup.Items[1].Enabled = true;
 						contMenuGroup.Items[2].Enabled = false;
+						contMenuGroup.Tag = 2;
 						contMenuGroup.Show(panelGroup2M, e.Location);
 					}
 				}
@@ -578,6 +581,7 @@ namespace ZALROTO
 						contMenuGroup.Items[0].Enabled = false;
 						contMenuGroup.Items[1].Enabled = true;
 						contMenuGroup.Items[2].Enabled = false;
+						contMenuGroup.Tag = 2;
 						contMenuGroup.Show(panelGroup2C, e.Location);
 					}
 				}
