@@ -677,13 +677,14 @@ namespace ZALROTO
                 if (nCol > 0)
                 {
                     iGrIndex = -1;
-                    for (i = 0; i < colGroupsArr1.Count; i++)
+                    var colGroups = bArr1Flown ? colGroupsArr1 : colGroupsArrGr1;
+                    for (i = 0; i < colGroups.Count; i++)
                     {
-                        for (j = 0; j < colGroupsArr1[i].Count; j++)
+                        for (j = 0; j < colGroups[i].Count; j++)
                         {
                             // Group members are stored as 1-based box numbers, so 1 is subtracted
                             // to compare them with the 0-based nDlgEq1.
-                            if (nDlgEq1 == colGroupsArr1[i][j] - 1)
+                            if (nDlgEq1 == colGroups[i][j] - 1)
                             {
                                 iGrIndex = i;
                                 break;
@@ -730,11 +731,12 @@ namespace ZALROTO
                 if (nCol > 0)
                 {
                     iGrIndex = -1;
-                    for (i = 0; i < colGroupsArr2.Count; i++)
+                    var colGroups = bArr2Flown ? colGroupsArr2 : colGroupsArrGr2;
+                    for (i = 0; i < colGroups.Count; i++)
                     {
-                        for (j = 0; j < colGroupsArr2[i].Count; j++)
+                        for (j = 0; j < colGroups[i].Count; j++)
                         {
-                            if (nDlgEq2 == colGroupsArr2[i][j] - 1)
+                            if (nDlgEq2 == colGroups[i][j] - 1)
                             {
                                 iGrIndex = i;
                                 break;
