@@ -217,9 +217,7 @@ namespace ZALROTO {
                             lblArr[n].Font = new System.Drawing.Font(lblArr[n].Font, System.Drawing.FontStyle.Regular);
                         }
                     }
-                    // The flag reset covers 7 entries no matter what nMax is. It relies on bGrNum
-                    // holding at least 7 elements.
-                    for(n = 0; n < 7; ++n) {
+                    for(n = 0; n < bGrNum.Length; ++n) {
                         bGrNum[n] = false;
                     }
                     if(N < nMax) {
