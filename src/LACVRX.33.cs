@@ -496,11 +496,11 @@ namespace ZALROTO {
                         }
                     }
                     if(bArr1Flown) {
-                        if(bEnableAllBtn1[N1] != bEnableAllBtn1[n]) {
+                        if(bEnableAllBtn1[ngr] != bEnableAllBtn1[n]) {
                             bAllBtnCheck = true;
                         }
                     } else {
-                        if(bEnableAllBtnGr1[N1] != bEnableAllBtnGr1[n]) {
+                        if(bEnableAllBtnGr1[ngr] != bEnableAllBtnGr1[n]) {
                             bAllBtnCheck = true;
                         }
                     }
@@ -524,11 +524,11 @@ namespace ZALROTO {
                         }
                     }
                     if(bArr2Flown) {
-                        if(bEnableAllBtn2[N1] != bEnableAllBtn2[n]) {
+                        if(bEnableAllBtn2[ngr] != bEnableAllBtn2[n]) {
                             bAllBtnCheck = true;
                         }
                     } else {
-                        if(bEnableAllBtnGr2[N1] != bEnableAllBtnGr2[n]) {
+                        if(bEnableAllBtnGr2[ngr] != bEnableAllBtnGr2[n]) {
                             bAllBtnCheck = true;
                         }
                     }
