@@ -65,12 +65,12 @@ namespace ZALROTO {
                 if(n >= nArr1BoxNum)
                     return;
 
-                lblBox_MouseClick(1, n, lblArr1BoxM_Arr, bArr1GroupNum, ref N1stArr1, e);
+                lblBox_MouseClick(1, n, lblArr1BoxC_Arr, bArr1GroupNum, ref N1stArr1, e);
             } else {
                 if(n >= nArr1BoxNumGr)
                     return;
 
-                lblBox_MouseClick(1, n, lblArr1BoxM_Arr, bArr1GroupNumGr, ref N1stArr1, e);
+                lblBox_MouseClick(1, n, lblArr1BoxC_Arr, bArr1GroupNumGr, ref N1stArr1, e);
             }
         }
 
@@ -402,18 +402,18 @@ namespace ZALROTO {
             } else {
                 if(n == 1) {
                     for(N = 0; N < nMax; ++N) {
-                        if(lblArr1BoxM_Arr[N].Font.Style == System.Drawing.FontStyle.Bold) {
-                            lblArr1BoxM_Arr[N].Font = new System.Drawing.Font(lblArr1BoxM_Arr[N].Font, System.Drawing.FontStyle.Regular);
+                        if(lblArr1BoxC_Arr[N].Font.Style == System.Drawing.FontStyle.Bold) {
+                            lblArr1BoxC_Arr[N].Font = new System.Drawing.Font(lblArr1BoxC_Arr[N].Font, System.Drawing.FontStyle.Regular);
                         }
                     }
-                    panelGroup1M.Refresh();
+                    panelGroup1C.Refresh();
                 } else {
                     for(N = 0; N < nMax; ++N) {
-                        if(lblArr2BoxM_Arr[N].Font.Style == System.Drawing.FontStyle.Bold) {
-                            lblArr2BoxM_Arr[N].Font = new System.Drawing.Font(lblArr2BoxM_Arr[N].Font, System.Drawing.FontStyle.Regular);
+                        if(lblArr2BoxC_Arr[N].Font.Style == System.Drawing.FontStyle.Bold) {
+                            lblArr2BoxC_Arr[N].Font = new System.Drawing.Font(lblArr2BoxC_Arr[N].Font, System.Drawing.FontStyle.Regular);
                         }
                     }
-                    panelGroup2M.Refresh();
+                    panelGroup2C.Refresh();
                 }
             }
         }
@@ -713,14 +713,14 @@ namespace ZALROTO {
             } else {
                 if(n == 1) {
                     for(n = 0; n < nMax; ++n) {
-                        if(lblArr1BoxM_Arr[n].Font.Style == System.Drawing.FontStyle.Bold) {
-                            lblArr1BoxM_Arr[n].Font = new System.Drawing.Font(lblArr1BoxM_Arr[n].Font, System.Drawing.FontStyle.Regular);
+                        if(lblArr1BoxC_Arr[n].Font.Style == System.Drawing.FontStyle.Bold) {
+                            lblArr1BoxC_Arr[n].Font = new System.Drawing.Font(lblArr1BoxC_Arr[n].Font, System.Drawing.FontStyle.Regular);
                         }
                     }
                 } else {
                     for(n = 0; n < nMax; ++n) {
-                        if(lblArr2BoxM_Arr[n].Font.Style == System.Drawing.FontStyle.Bold) {
-                            lblArr2BoxM_Arr[n].Font = new System.Drawing.Font(lblArr2BoxM_Arr[n].Font, System.Drawing.FontStyle.Regular);
+                        if(lblArr2BoxC_Arr[n].Font.Style == System.Drawing.FontStyle.Bold) {
+                            lblArr2BoxC_Arr[n].Font = new System.Drawing.Font(lblArr2BoxC_Arr[n].Font, System.Drawing.FontStyle.Regular);
                         }
                     }
                 }
