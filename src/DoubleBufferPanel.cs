@@ -12,5 +12,14 @@ namespace ZALROTO
 		{
 			this.SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.Selectable, true);
 		}
+
+		// The arrow keys reach KeyDown, as they step the marker of the response graph, instead of
+		// moving the focus on.
+		protected override bool IsInputKey(Keys keyData)
+		{
+			if (keyData == Keys.Left || keyData == Keys.Right || keyData == Keys.Up || keyData == Keys.Down)
+				return true;
+			return base.IsInputKey(keyData);
+		}
 	}
 }

@@ -1098,6 +1098,7 @@ namespace ZALROTO
             this.panFR.Paint += new System.Windows.Forms.PaintEventHandler(this.panFR_Paint);
             this.panFR.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panFR_MouseDown);
             this.panFR.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panFR_MouseMove);
+            this.panFR.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tabCntrMain_KeyDown);
             // 
             // lblFR
             // 
