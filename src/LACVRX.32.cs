@@ -350,7 +350,7 @@ namespace ZALROTO
 							{
 								bEnableAllBtn1_0[i] = bEnableAllBtn1[i];
 								for(j = 0; j < FilterCount; j++)
-									FltsCalc1_0[i, j] = Flts1[i, j];
+									FltsCalc1_0[i, j] = FltsCalc1[i, j];
 							}
 						}
 						else
@@ -359,7 +359,7 @@ namespace ZALROTO
 							{
 								bEnableAllBtnGr1_0[i] = bEnableAllBtnGr1[i];
 								for(j = 0; j < FilterCount; j++)
-									FltsCalc1_0[i, j] = FltsGr1[i, j];
+									FltsCalc1_0[i, j] = FltsCalc1[i, j];
 							}
 						}
 					}
@@ -371,7 +371,7 @@ namespace ZALROTO
 							{
 								bEnableAllBtn2_0[i] = bEnableAllBtn2[i];
 								for(j = 0; j < FilterCount; j++)
-									FltsCalc2_0[i, j] = Flts2[i, j];
+									FltsCalc2_0[i, j] = FltsCalc2[i, j];
 							}
 						}
 						else
@@ -380,7 +380,7 @@ namespace ZALROTO
 							{
 								bEnableAllBtnGr2_0[i] = bEnableAllBtnGr2[i];
 								for(j = 0; j < FilterCount; j++)
-									FltsCalc2_0[i, j] = FltsGr2[i, j];
+									FltsCalc2_0[i, j] = FltsCalc2[i, j];
 							}
 						}
 					}
@@ -442,6 +442,7 @@ namespace ZALROTO
 						contMenuGroup.Items[0].Enabled = false;
 						contMenuGroup.Items[1].Enabled = true;
 						contMenuGroup.Items[2].Enabled = false;
+						contMenuGroup.Tag = 1;
 						contMenuGroup.Show(panelGroup1M, e.Location);
 					}
 				}
@@ -487,6 +488,7 @@ namespace ZALROTO
 						contMenuGroup.Items[0].Enabled = false;
 						contMenuGroup.Items[1].Enabled = true;
 						contMenuGroup.Items[2].Enabled = false;
+						contMenuGroup.Tag = 1;
 						contMenuGroup.Show(panelGroup1C, e.Location);
 					}
 				}
@@ -532,6 +534,7 @@ namespace ZALROTO
 						contMenuGroup.Items[0].Enabled = false;
 						contMenuGroup.Items[1].Enabled = true;
 						contMenuGroup.Items[2].Enabled = false;
+						contMenuGroup.Tag = 2;
 						contMenuGroup.Show(panelGroup2M, e.Location);
 					}
 				}
@@ -578,6 +581,7 @@ namespace ZALROTO
 						contMenuGroup.Items[0].Enabled = false;
 						contMenuGroup.Items[1].Enabled = true;
 						contMenuGroup.Items[2].Enabled = false;
+						contMenuGroup.Tag = 2;
 						contMenuGroup.Show(panelGroup2C, e.Location);
 					}
 				}

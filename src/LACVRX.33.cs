@@ -65,12 +65,12 @@ namespace ZALROTO {
                 if(n >= nArr1BoxNum)
                     return;
 
-                lblBox_MouseClick(1, n, lblArr1BoxM_Arr, bArr1GroupNum, ref N1stArr1, e);
+                lblBox_MouseClick(1, n, lblArr1BoxC_Arr, bArr1GroupNum, ref N1stArr1, e);
             } else {
                 if(n >= nArr1BoxNumGr)
                     return;
 
-                lblBox_MouseClick(1, n, lblArr1BoxM_Arr, bArr1GroupNumGr, ref N1stArr1, e);
+                lblBox_MouseClick(1, n, lblArr1BoxC_Arr, bArr1GroupNumGr, ref N1stArr1, e);
             }
         }
 
@@ -217,9 +217,7 @@ namespace ZALROTO {
                             lblArr[n].Font = new System.Drawing.Font(lblArr[n].Font, System.Drawing.FontStyle.Regular);
                         }
                     }
-                    // The flag reset covers 7 entries no matter what nMax is. It relies on bGrNum
-                    // holding at least 7 elements.
-                    for(n = 0; n < 7; ++n) {
+                    for(n = 0; n < bGrNum.Length; ++n) {
                         bGrNum[n] = false;
                     }
                     if(N < nMax) {
@@ -404,18 +402,18 @@ namespace ZALROTO {
             } else {
                 if(n == 1) {
                     for(N = 0; N < nMax; ++N) {
-                        if(lblArr1BoxM_Arr[N].Font.Style == System.Drawing.FontStyle.Bold) {
-                            lblArr1BoxM_Arr[N].Font = new System.Drawing.Font(lblArr1BoxM_Arr[N].Font, System.Drawing.FontStyle.Regular);
+                        if(lblArr1BoxC_Arr[N].Font.Style == System.Drawing.FontStyle.Bold) {
+                            lblArr1BoxC_Arr[N].Font = new System.Drawing.Font(lblArr1BoxC_Arr[N].Font, System.Drawing.FontStyle.Regular);
                         }
                     }
-                    panelGroup1M.Refresh();
+                    panelGroup1C.Refresh();
                 } else {
                     for(N = 0; N < nMax; ++N) {
-                        if(lblArr2BoxM_Arr[N].Font.Style == System.Drawing.FontStyle.Bold) {
-                            lblArr2BoxM_Arr[N].Font = new System.Drawing.Font(lblArr2BoxM_Arr[N].Font, System.Drawing.FontStyle.Regular);
+                        if(lblArr2BoxC_Arr[N].Font.Style == System.Drawing.FontStyle.Bold) {
+                            lblArr2BoxC_Arr[N].Font = new System.Drawing.Font(lblArr2BoxC_Arr[N].Font, System.Drawing.FontStyle.Regular);
                         }
                     }
-                    panelGroup2M.Refresh();
+                    panelGroup2C.Refresh();
                 }
             }
         }
@@ -498,11 +496,11 @@ namespace ZALROTO {
                         }
                     }
                     if(bArr1Flown) {
-                        if(bEnableAllBtn1[N1] != bEnableAllBtn1[n]) {
+                        if(bEnableAllBtn1[ngr] != bEnableAllBtn1[n]) {
                             bAllBtnCheck = true;
                         }
                     } else {
-                        if(bEnableAllBtnGr1[N1] != bEnableAllBtnGr1[n]) {
+                        if(bEnableAllBtnGr1[ngr] != bEnableAllBtnGr1[n]) {
                             bAllBtnCheck = true;
                         }
                     }
@@ -526,11 +524,11 @@ namespace ZALROTO {
                         }
                     }
                     if(bArr2Flown) {
-                        if(bEnableAllBtn2[N1] != bEnableAllBtn2[n]) {
+                        if(bEnableAllBtn2[ngr] != bEnableAllBtn2[n]) {
                             bAllBtnCheck = true;
                         }
                     } else {
-                        if(bEnableAllBtnGr2[N1] != bEnableAllBtnGr2[n]) {
+                        if(bEnableAllBtnGr2[ngr] != bEnableAllBtnGr2[n]) {
                             bAllBtnCheck = true;
                         }
                     }
@@ -715,14 +713,14 @@ namespace ZALROTO {
             } else {
                 if(n == 1) {
                     for(n = 0; n < nMax; ++n) {
-                        if(lblArr1BoxM_Arr[n].Font.Style == System.Drawing.FontStyle.Bold) {
-                            lblArr1BoxM_Arr[n].Font = new System.Drawing.Font(lblArr1BoxM_Arr[n].Font, System.Drawing.FontStyle.Regular);
+                        if(lblArr1BoxC_Arr[n].Font.Style == System.Drawing.FontStyle.Bold) {
+                            lblArr1BoxC_Arr[n].Font = new System.Drawing.Font(lblArr1BoxC_Arr[n].Font, System.Drawing.FontStyle.Regular);
                         }
                     }
                 } else {
                     for(n = 0; n < nMax; ++n) {
-                        if(lblArr2BoxM_Arr[n].Font.Style == System.Drawing.FontStyle.Bold) {
-                            lblArr2BoxM_Arr[n].Font = new System.Drawing.Font(lblArr2BoxM_Arr[n].Font, System.Drawing.FontStyle.Regular);
+                        if(lblArr2BoxC_Arr[n].Font.Style == System.Drawing.FontStyle.Bold) {
+                            lblArr2BoxC_Arr[n].Font = new System.Drawing.Font(lblArr2BoxC_Arr[n].Font, System.Drawing.FontStyle.Regular);
                         }
                     }
                 }
