@@ -14,7 +14,7 @@ namespace ZALROTO
 	// culture-invariant and arrays are written as space-separated values in row order.
 	public partial class LACVRX : Form
 	{
-		const string ProjectRoot = "VRXACProject";
+		const string ProjectRoot = "LineArrayProject";
 
 		static readonly string[] ProjectFields = {
 			"stProject", "bArr1", "bArr2", "bArr1Draw", "bArr2Draw", "bArr1Flown", "bArr2Flown",
@@ -99,13 +99,14 @@ namespace ZALROTO
 		/// </summary>
 		private bool OpenProject(string fileName)
 		{
-			XElement x = null;
+			XElement x;
 			try
 			{
 				x = XDocument.Load(fileName).Root;
 			}
 			catch (Exception)
 			{
+				x = null;
 			}
 			int[] view = new int[ProjectView.Length];
 			bool bOK = x != null && x.Name == ProjectRoot;
@@ -138,15 +139,6 @@ namespace ZALROTO
 			bRecalc = false;
 			tbProjectM.Text = stProject;
 			tbProjectC.Text = stProject;
-			ComboBox[] cbF = { cbFreq1, cbFreq2, cbFreq3, cbFreq4 };
-			CheckBox[] chbF = { chbFreq1, chbFreq2, chbFreq3, chbFreq4 };
-			RadioButton[] rbF = { rbFreq1, rbFreq2, rbFreq3, rbFreq4 };
-			for (int i = 0; i < 4; i++)
-			{
-				cbF[i].SelectedIndex = view[i];
-				chbF[i].Checked = view[i + 4] != 0;
-				rbF[i].Checked = view[8] == i;
-			}
 			(DsgnFtr == DesignFactor.DF5 ? rbDF5_1 : DsgnFtr == DesignFactor.DF7 ? rbDF7_1 : rbDF10_1).Checked = true;
 			SetCoords();
 			bool bOn1 = bArr1, bOn2 = bArr2, bFlown1 = bArr1Flown, bFlown2 = bArr2Flown, bDraw1 = bArr1Draw;
@@ -182,11 +174,22 @@ namespace ZALROTO
 				Arr1DrawReset();
 			else
 				Arr2DrawReset();
-			SetTextBox(tbCableWeight, bDraw1 ? CableWeight1 : CableWeight2);
 
 			// The set-up above runs change handlers that rewrite some values with defaults, so the
 			// file's values are read again before the recalculation.
 			ProjectValues(x, true, view);
+			// The frequencies are set last, with bRecalc false again, so that no calculation on the
+			// way picks a colour map frequency of its own.
+			bRecalc = false;
+			ComboBox[] cbF = { cbFreq1, cbFreq2, cbFreq3, cbFreq4 };
+			CheckBox[] chbF = { chbFreq1, chbFreq2, chbFreq3, chbFreq4 };
+			RadioButton[] rbF = { rbFreq1, rbFreq2, rbFreq3, rbFreq4 };
+			for (int i = 0; i < 4; i++)
+			{
+				cbF[i].SelectedIndex = view[i];
+				chbF[i].Checked = view[i + 4] != 0;
+				rbF[i].Checked = view[8] == i;
+			}
 			bRecalc = true;
 			(view[9] == 1 ? rbISO : view[9] == 2 ? rbColMap : rbSPL1).Checked = true;
 			BoxesInit();
@@ -337,6 +340,9 @@ namespace ZALROTO
 
 		static object ProjectValue(string s, Type t)
 		{
+			// XML reads every line break as "\n"; the multi-line project name box wants "\r\n".
+			if (t == typeof(string))
+				return s.Replace("\r\n", "\n").Replace("\n", "\r\n");
 			if (t.IsEnum)
 				return Enum.ToObject(t, int.Parse(s, CultureInfo.InvariantCulture));
 			return Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
