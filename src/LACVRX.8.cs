@@ -454,6 +454,7 @@ namespace ZALROTO
             }
             bFileChange = false;
 
+            FileName = "";
             this.Text = "DRADETIA VRX Line Array Calculator - Untitled";
         }
 
