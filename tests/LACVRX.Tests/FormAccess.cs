@@ -1,10 +1,16 @@
 using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
-using ZALROTO;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
 
 namespace LACVRX.Tests
 {
-	// Reads and calls the form's private members, the way its own handlers reach them.
+	// Reads and calls the form's private members, the way its own handlers reach them, and starts,
+	// waits for and closes the form as the tests need.
 	static class FormAccess
 	{
 		const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
@@ -38,6 +44,50 @@ namespace LACVRX.Tests
 		public static void Raise(this ZALROTO.LACVRX form, string handler, object sender)
 		{
 			form.Call(handler, sender, EventArgs.Empty);
+		}
+	
+
+		public static ZALROTO.LACVRX Shown()
+		{
+			var form = new ZALROTO.LACVRX();
+			form.Show();
+			Application.DoEvents();
+			return form;
+		}
+
+		// Pumps messages until the background workers (all four unless named) have stayed idle for
+		// a while, as the program's own wait loops do.
+		public static void Idle(ZALROTO.LACVRX form, params string[] workers)
+		{
+			if (workers.Length == 0)
+				workers = new[] { "bgWorker", "bgWorkerIso", "bgWorkerSPL", "bgWorkerFR" };
+			var sw = Stopwatch.StartNew();
+			int idle = 0;
+			while (idle < 20)
+			{
+				Assert.True(sw.ElapsedMilliseconds < 60000, "background worker did not finish");
+				Application.DoEvents();
+				if (workers.Any(w => form.Get<BackgroundWorker>(w).IsBusy))
+					idle = 0;
+				else
+					idle++;
+				Thread.Sleep(5);
+			}
+		}
+
+		// Types into a text box and leaves it, as the user does.
+		public static void Enter(ZALROTO.LACVRX form, string box, string text, string handler)
+		{
+			var tb = form.Get<TextBox>(box);
+			tb.Text = text;
+			form.Raise(handler, tb);
+		}
+
+		// Closes without the save prompt, whose message box would stop the run.
+		public static void CloseUnchanged(ZALROTO.LACVRX form)
+		{
+			form.Set("bFileChange", false);
+			form.Close();
 		}
 	}
 }

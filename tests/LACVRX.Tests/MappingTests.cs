@@ -7,6 +7,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
+using static LACVRX.Tests.FormAccess;
+
 namespace LACVRX.Tests
 {
 	// The Acoustical Mapping tab from the program's start: the three graph types computed by the
@@ -15,35 +17,9 @@ namespace LACVRX.Tests
 	{
 		static ZALROTO.LACVRX Open()
 		{
-			var f = new ZALROTO.LACVRX();
-			f.Show();
-			Application.DoEvents();
-			WaitFor(f, "bgWorkerSPL");
+			var f = Shown();
+			Idle(f, "bgWorkerSPL");
 			return f;
-		}
-
-		static void Shut(ZALROTO.LACVRX f)
-		{
-			// The test changed the project; no save prompt.
-			f.Set("bFileChange", false);
-			f.Close();
-		}
-
-		// Pumps messages until the workers have stayed idle for a while, as the program's own wait loops do.
-		static void WaitFor(ZALROTO.LACVRX f, params string[] workers)
-		{
-			var sw = Stopwatch.StartNew();
-			int idle = 0;
-			while (idle < 20)
-			{
-				Assert.True(sw.ElapsedMilliseconds < 60000, "background worker did not finish");
-				Application.DoEvents();
-				if (workers.Any(w => f.Get<BackgroundWorker>(w).IsBusy))
-					idle = 0;
-				else
-					idle++;
-				Thread.Sleep(5);
-			}
 		}
 
 		static float[] Column(float[,] a, int c)
@@ -84,13 +60,6 @@ namespace LACVRX.Tests
 			Mouse(f, "panelRoom_MouseUp", MouseButtons.Left, to);
 		}
 
-		static void Enter(ZALROTO.LACVRX f, string box, string text, string handler)
-		{
-			var tb = f.Get<TextBox>(box);
-			tb.Text = text;
-			f.Raise(handler, tb);
-		}
-
 		[Fact]
 		public void SplAttenuation_ComputedAlongThePlanes_RecomputedWhenAPlaneMovesOrTheFrequencyChanges()
 		{
@@ -104,18 +73,18 @@ namespace LACVRX.Tests
 				Assert.Equal(start.Max(), f.Get<float[]>("MaxSPL")[fr], 1);
 
 				Enter(f, "tbDistFrPl1", "20", "tbDist_Leave");
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				Assert.Equal(20f, f.Get<float[,]>("PlaneCoords")[0, 0]);
 				float[] moved = Column(f.Get<float[][,]>("SPLpl0")[0], fr);
 				Assert.NotEqual(start.Length, moved.Length);
 
 				f.Get<ComboBox>("cbFreq1").SelectedIndex = 13;
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				Assert.True(f.Get<bool[]>("bSPLDataGood")[0]);
 				float[] other = Column(f.Get<float[][,]>("SPLpl0")[0], 13);
 				Assert.All(other, v => Assert.InRange(v, 60f, 140f));
 				Assert.NotEqual(moved, other);
-				Shut(f);
+				CloseUnchanged(f);
 			}
 		}
 
@@ -125,23 +94,23 @@ namespace LACVRX.Tests
 			using (var f = Open())
 			{
 				f.Get<RadioButton>("rbISO").Checked = true;
-				WaitFor(f, "bgWorkerIso");
+				Idle(f, "bgWorkerIso");
 				Assert.True(f.Get<bool>("bDataISO"));
 				Assert.True(f.Get<bool[]>("bIsoDataGood")[0]);
 				float[] start = Column(f.Get<float[,]>("R1"), 0);
 				Assert.Contains(start, r => r > 1);
 
 				Enter(f, "tbArr1TopY", "35", "tbArr1TopY_Leave");
-				WaitFor(f, "bgWorkerIso");
+				Idle(f, "bgWorkerIso");
 				float[] moved = Column(f.Get<float[,]>("R1"), 0);
 				Assert.True(f.Get<bool[]>("bIsoDataGood")[0]);
 				Assert.NotEqual(start, moved);
 
 				f.Get<ComboBox>("cbFreq1").SelectedIndex = 13;
-				WaitFor(f, "bgWorkerIso");
+				Idle(f, "bgWorkerIso");
 				Assert.Equal(13, f.Get<int>("nFreqInd1"));
 				Assert.NotEqual(moved, Column(f.Get<float[,]>("R1"), 0));
-				Shut(f);
+				CloseUnchanged(f);
 			}
 		}
 
@@ -151,7 +120,7 @@ namespace LACVRX.Tests
 			using (var f = Open())
 			{
 				f.Get<RadioButton>("rbColMap").Checked = true;
-				WaitFor(f, "bgWorker");
+				Idle(f, "bgWorker");
 				// The coarse pass is followed by the fine one, then the map replaces the room panel.
 				Assert.Equal(2, f.Get<int>("nCalcNum"));
 				Assert.True(f.Get<Control>("GLwin").Visible);
@@ -170,17 +139,17 @@ namespace LACVRX.Tests
 				Assert.EndsWith(": " + cell.ToString("F1") + " dB", f.Get<Label>("lblPos").Text);
 
 				Enter(f, "tbArr1TopY", "20", "tbArr1TopY_Leave");
-				WaitFor(f, "bgWorker");
+				Idle(f, "bgWorker");
 				float[] moved = MapSample(f);
 				Assert.NotEqual(start, moved);
 
 				f.Get<RadioButton>("rbFreq2").Checked = true;
-				WaitFor(f, "bgWorker");
+				Idle(f, "bgWorker");
 				Assert.Equal(f.Get<ComboBox>("cbFreq2").SelectedIndex, f.Get<int>("iFr0"));
 				float[] other = MapSample(f);
 				Assert.All(other, v => Assert.InRange(v, 40f, 160f));
 				Assert.NotEqual(moved, other);
-				Shut(f);
+				CloseUnchanged(f);
 			}
 		}
 
@@ -196,17 +165,17 @@ namespace LACVRX.Tests
 				Thread.Sleep(500);
 				Assert.True(f.Get<BackgroundWorker>("bgWorkerSPL").IsBusy);
 				cb.SelectedIndex = 19;
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				Assert.True(f.Get<bool[]>("bSPLDataGood")[0]);
 				Assert.All(Column(f.Get<float[][,]>("SPLpl0")[0], 19), v => Assert.InRange(v, 60f, 140f));
 
 				f.Get<RadioButton>("rbISO").Checked = true;
-				WaitFor(f, "bgWorkerIso");
+				Idle(f, "bgWorkerIso");
 				cb.SelectedIndex = 13;
 				Thread.Sleep(500);
 				Assert.True(f.Get<BackgroundWorker>("bgWorkerIso").IsBusy);
 				cb.SelectedIndex = 16;
-				WaitFor(f, "bgWorkerIso");
+				Idle(f, "bgWorkerIso");
 				Assert.Equal(16, f.Get<int>("nFreqInd1"));
 				Assert.True(f.Get<bool[]>("bIsoDataGood")[0]);
 
@@ -218,13 +187,13 @@ namespace LACVRX.Tests
 				f.Get<RadioButton>("rbColMap").Checked = true;
 				Assert.True(worker.IsBusy);
 				f.Get<RadioButton>("rbFreq3").Checked = true;
-				WaitFor(f, "bgWorker");
+				Idle(f, "bgWorker");
 				Assert.Equal(f.Get<ComboBox>("cbFreq3").SelectedIndex, f.Get<int>("iFr0"));
 				Assert.Equal(2, f.Get<int>("nCalcNum"));
 				Assert.All(MapSample(f), v => Assert.InRange(v, 40f, 160f));
 				Assert.True(progress > 2);
 				Assert.Equal(0, f.Get<ProgressBar>("pbProgress").Value);
-				Shut(f);
+				CloseUnchanged(f);
 			}
 		}
 
@@ -240,7 +209,7 @@ namespace LACVRX.Tests
 				Mouse(f, "panelRoom_MouseDown", MouseButtons.Right, Pix(f, 40, 2));
 				f.Get<ContextMenuStrip>("contMenuPlanes").Close();
 				f.Raise("addPlaneToolStripMenuItem_Click", null);
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				Assert.True(f.Get<bool[]>("bDrawPL")[2]);
 				float mX = f.Get<float>("mX0"), mY = f.Get<float>("mY0");
 				Assert.Equal(pc[0, 1] - pc[0, 0], pc[2, 1] - pc[2, 0], 3);
@@ -254,7 +223,7 @@ namespace LACVRX.Tests
 				f.Get<ContextMenuStrip>("contMenuFR1").Close();
 				Assert.Equal(0, f.Get<int>("nSelPlane"));
 				f.Raise("deletePlaneToolStripMenuItem_Click", null);
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				Assert.Equal(old1, new[] { pc[0, 0], pc[0, 1], pc[0, 2], pc[0, 3] });
 				Assert.Equal(new2, new[] { pc[1, 0], pc[1, 1], pc[1, 2], pc[1, 3] });
 				Assert.Equal(new[] { 0f, 0f, 0f, 0f }, new[] { pc[2, 0], pc[2, 1], pc[2, 2], pc[2, 3] });
@@ -262,7 +231,7 @@ namespace LACVRX.Tests
 				Assert.Equal("60", f.Get<TextBox>("tbDistFrPl1").Text);
 				Assert.True(f.Get<bool[]>("bSPLDataGood")[0]);
 				Assert.NotEqual(-1, f.Get<int[]>("nAngS")[0]);
-				Shut(f);
+				CloseUnchanged(f);
 			}
 		}
 
@@ -279,7 +248,7 @@ namespace LACVRX.Tests
 				float[] start = Column(f.Get<float[][,]>("SPLpl0")[0], 16);
 
 				Enter(f, "tbDistRrPl1", "80", "tbDist_Leave");
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				var pc = f.Get<float[,]>("PlaneCoords");
 				double a = Math.Atan2(10, 60) * 180 / Math.PI;
 				// The angle box holds the angle to one decimal.
@@ -291,7 +260,7 @@ namespace LACVRX.Tests
 				f.Get<RadioButton>("rbCoords").Checked = true;
 				Assert.Equal("78.9", f.Get<TextBox>("tbDistRrPl1").Text);
 				Assert.Equal("13.2", f.Get<TextBox>("tbHeightRrPl1").Text);
-				Shut(f);
+				CloseUnchanged(f);
 			}
 		}
 
@@ -304,13 +273,13 @@ namespace LACVRX.Tests
 				Point end = Pix(f, 10, 4);
 				f.Get<CheckBox>("cbLockPlanes").Checked = true;
 				Drag(f, end, new Point(end.X + 32, end.Y - 16));
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				Assert.Equal(new[] { 10f, 4f }, new[] { pc[0, 0], pc[0, 2] });
 
 				f.Get<CheckBox>("cbLockPlanes").Checked = false;
 				float[] start = Column(f.Get<float[][,]>("SPLpl0")[0], 16);
 				Drag(f, end, new Point(end.X + 32, end.Y - 16));
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				Point moved = Pix(f, pc[0, 0], pc[0, 2]);
 				Assert.Equal(new Point(end.X + 32, end.Y - 16), moved);
 				Assert.Equal(pc[0, 0].ToString("F1"), f.Get<TextBox>("tbDistFrPl1").Text);
@@ -319,7 +288,7 @@ namespace LACVRX.Tests
 
 				Point top = Pix(f, 5, 25);
 				Drag(f, top, new Point(top.X + 40, top.Y));
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				Assert.Equal(new Point(top.X + 40, top.Y), Pix(f, f.Get<float>("Arr1TopX"), f.Get<float>("Arr1TopY")));
 				Assert.Equal(f.Get<float>("Arr1TopX").ToString("F1"), f.Get<TextBox>("tbArr1TopX").Text);
 
@@ -327,9 +296,9 @@ namespace LACVRX.Tests
 				top = Pix(f, was[0], was[1]);
 				f.Get<CheckBox>("cbLockSp").Checked = true;
 				Drag(f, top, new Point(top.X + 40, top.Y));
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				Assert.Equal(was, new[] { f.Get<float>("Arr1TopX"), f.Get<float>("Arr1TopY") });
-				Shut(f);
+				CloseUnchanged(f);
 			}
 		}
 
@@ -341,13 +310,13 @@ namespace LACVRX.Tests
 				float[] start = Column(f.Get<float[][,]>("SPLpl0")[0], 16);
 				// One step down on the master gain lowers every box, so every level, by 0.5 dB.
 				f.Call("vsbArr1Master_Scroll", f.Get<VScrollBar>("vsbArr1Master"), new ScrollEventArgs(ScrollEventType.SmallIncrement, 0));
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				Assert.Equal("-0.5", f.Get<TextBox>("tbArr1GainBox1").Text);
 				float[] master = Column(f.Get<float[][,]>("SPLpl0")[0], 16);
 				Assert.All(start.Zip(master, (a, b) => a - b), d => Assert.Equal(0.5, d, 2));
 
 				Enter(f, "tbArr1GainBox1", "-10", "tbArr1Gain_Leave");
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				Assert.Equal(10f, f.Get<float[]>("Arr1Att")[0]);
 				float[] box = Column(f.Get<float[][,]>("SPLpl0")[0], 16);
 				Assert.Contains(master.Zip(box, (a, b) => a - b), d => d > 0.5);
@@ -355,13 +324,13 @@ namespace LACVRX.Tests
 
 				// A delay matters once a second array sounds with the first.
 				f.Call("Arr2LampM_MouseClick", f.Get<Panel>("Arr2LampM"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				float[] both = Column(f.Get<float[][,]>("SPLpl0")[0], 16);
 				Enter(f, "tbArr1Del", "0.25", "tbArr1Del_Leave");
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				Assert.Equal(0.25f, f.Get<float>("Arr1Del"));
 				Assert.NotEqual(both, Column(f.Get<float[][,]>("SPLpl0")[0], 16));
-				Shut(f);
+				CloseUnchanged(f);
 			}
 		}
 
@@ -374,18 +343,18 @@ namespace LACVRX.Tests
 				Assert.Equal(new[] { true, false, false, false }, good);
 				// The down arrow of a selector steps to the next band up and recomputes it.
 				f.Call("vsbFreq1_Scroll", f.Get<VScrollBar>("vsbFreq1"), new ScrollEventArgs(ScrollEventType.SmallDecrement, 0));
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				Assert.Equal(17, f.Get<ComboBox>("cbFreq1").SelectedIndex);
 				Assert.Equal(17, f.Get<int>("nFreqInd1"));
 				Assert.All(Column(f.Get<float[][,]>("SPLpl0")[0], 17), v => Assert.InRange(v, 60f, 140f));
 
 				f.Get<CheckBox>("chbFreq2").Checked = true;
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				Assert.Equal(new[] { true, true, false, false }, good);
 				int fr2 = f.Get<ComboBox>("cbFreq2").SelectedIndex;
 				Assert.All(Column(f.Get<float[][,]>("SPLpl0")[0], fr2), v => Assert.InRange(v, 60f, 140f));
 				Assert.All(Column(f.Get<float[][,]>("SPLpl0")[0], 22), v => Assert.Equal(0f, v));
-				Shut(f);
+				CloseUnchanged(f);
 			}
 		}
 
@@ -407,7 +376,7 @@ namespace LACVRX.Tests
 				var free = Enumerable.Range(0, at2.Length).Where(i => at2[i] < box[i] - 0.01f).ToArray();
 				Assert.Contains(free, i => at2[i] > 1);
 				Assert.All(free, i => Assert.Equal(at2[i] / 2, at1[i], 2));
-				Shut(f);
+				CloseUnchanged(f);
 			}
 		}
 
@@ -418,7 +387,7 @@ namespace LACVRX.Tests
 			{
 				string botX = f.Get<TextBox>("tbArr1BotX").Text, botY = f.Get<TextBox>("tbArr1BotY").Text;
 				f.Call("Arr2LampM_MouseClick", f.Get<Panel>("Arr2LampM"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				Assert.True(f.Get<bool>("bArr2"));
 				Assert.Equal(new[] { botX, botY }, new[] { f.Get<TextBox>("tbArr1BotX").Text, f.Get<TextBox>("tbArr1BotY").Text });
 				Assert.Equal(new[] { "51.8", "37.0" }, new[] { f.Get<TextBox>("tbArr2BotX").Text, f.Get<TextBox>("tbArr2BotY").Text });
@@ -426,11 +395,11 @@ namespace LACVRX.Tests
 				// Entering the bottom moves the whole array by the difference.
 				float bot = f.Get<float>("Arr1BotX");
 				Enter(f, "tbArr1BotX", "10", "tbArr1BotX_Leave");
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				Assert.Equal(5 + 10 - bot, f.Get<float>("Arr1TopX"), 3);
 				Assert.Equal(10f, f.Get<float>("Arr1BotX"), 3);
 				Assert.Equal(55f, f.Get<float>("Arr2TopX"));
-				Shut(f);
+				CloseUnchanged(f);
 			}
 		}
 
@@ -443,7 +412,7 @@ namespace LACVRX.Tests
 				opt.GetType().GetField("nUnits").SetValue(opt, 2);
 				f.Call("DlgOpt_Apply", opt, EventArgs.Empty);
 				Enter(f, "tbArr1AngleM", "25", "tbArr1AngleM_Leave");
-				WaitFor(f, "bgWorkerSPL");
+				Idle(f, "bgWorkerSPL");
 				f.Get<Panel>("panelRoom").Refresh();
 				Application.DoEvents();
 				// The top box aims 25 degrees up, over the right wall, so its ray stops at the ceiling.
@@ -457,11 +426,11 @@ namespace LACVRX.Tests
 				float x = 200 * f.Get<float>("RW") / f.Get<int>("nPlaneWidth") + f.Get<float>("XGrmin");
 				float y = (1 - 100f / f.Get<int>("nPlaneHeight")) * f.Get<float>("RH") + f.Get<float>("YGrmin");
 				Assert.StartsWith(x.ToString("F1") + ", " + y.ToString("F1") + ": ", f.Get<Label>("lblPos").Text);
-				WaitFor(f, "bgWorker");
+				Idle(f, "bgWorker");
 
 				opt.GetType().GetField("nUnits").SetValue(opt, 1);
 				f.Call("DlgOpt_Apply", opt, EventArgs.Empty);
-				Shut(f);
+				CloseUnchanged(f);
 			}
 		}
 	}

@@ -2,6 +2,8 @@ using System;
 using System.Windows.Forms;
 using Xunit;
 
+using static LACVRX.Tests.FormAccess;
+
 namespace LACVRX.Tests
 {
 	public class OptionsTests
@@ -25,20 +27,12 @@ namespace LACVRX.Tests
 			}
 		}
 
-		static void CloseUnchanged(ZALROTO.LACVRX form)
-		{
-			form.Set("bFileChange", false);
-			form.Close();
-		}
-
 		[Fact]
 		public void Options_ReachTheFormAndComeBackOnTheNextStart()
 		{
 			string temp0;
-			using (var form = new ZALROTO.LACVRX())
+			using (var form = Shown())
 			{
-				form.Show();
-				Application.DoEvents();
 				temp0 = form.Get<float>("Temp").ToString();
 				SetOptions(form, true, "31");
 				Assert.Equal(2, form.Get<int>("nUnits"));
@@ -46,10 +40,8 @@ namespace LACVRX.Tests
 				Assert.Equal("(m)", form.Get<Label>("lblSp").Text);
 				CloseUnchanged(form);
 			}
-			using (var form = new ZALROTO.LACVRX())
+			using (var form = Shown())
 			{
-				form.Show();
-				Application.DoEvents();
 				Assert.Equal(2, form.Get<int>("nUnits"));
 				Assert.Equal(31f, form.Get<float>("Temp"));
 				Assert.Equal("(m)", form.Get<Label>("lblSp").Text);

@@ -4,25 +4,12 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
+using static LACVRX.Tests.FormAccess;
+
 namespace LACVRX.Tests
 {
 	public class PrintAndClipboardTests
 	{
-		static ZALROTO.LACVRX ShownForm()
-		{
-			var form = new ZALROTO.LACVRX();
-			form.Show();
-			Application.DoEvents();
-			return form;
-		}
-
-		// Closes without the save prompt, whose message box would stop the run.
-		static void CloseUnchanged(ZALROTO.LACVRX form)
-		{
-			form.Set("bFileChange", false);
-			form.Close();
-		}
-
 		static int DarkPixels(Bitmap bmp)
 		{
 			int n = 0;
@@ -60,7 +47,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void PrintPage_DrawsTheReportWithTheProjectTitle()
 		{
-			var form = ShownForm();
+			var form = Shown();
 			int untitled = DarkPixels(PrintedPage(form));
 			form.Get<TextBox>("tbProjectC").Text = "Main Hall";
 			int titled = DarkPixels(PrintedPage(form));
@@ -73,7 +60,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void EditCopyFrequencyResponse_PutsTheGraphWithItsLabelsOnTheClipboard()
 		{
-			var form = ShownForm();
+			var form = Shown();
 			Clipboard.SetText("before");
 
 			form.Get<ToolStripMenuItem>("copyFrRespToClipboardToolStripMenuItem").PerformClick();
@@ -91,7 +78,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void FileExit_ClosesTheWindow()
 		{
-			var form = ShownForm();
+			var form = Shown();
 			form.Set("bFileChange", false);
 			form.Get<ToolStripMenuItem>("exitToolStripMenuItem").PerformClick();
 			Application.DoEvents();

@@ -7,6 +7,8 @@ using System.Windows.Forms;
 using Xunit;
 using EQ = EQGraphControl.EQGraphControl;
 
+using static LACVRX.Tests.FormAccess;
+
 namespace LACVRX.Tests
 {
 	// Frequency probes, the EQ window of a box and box groups, driven on the running form.
@@ -16,30 +18,9 @@ namespace LACVRX.Tests
 
 		static ZALROTO.LACVRX Start()
 		{
-			var form = new ZALROTO.LACVRX();
-			form.Show();
+			var form = Shown();
 			Idle(form);
 			return form;
-		}
-
-		// Pumps messages until no worker runs; a finished worker may start the next one.
-		static void Idle(ZALROTO.LACVRX form)
-		{
-			string[] workers = { "bgWorker", "bgWorkerIso", "bgWorkerSPL", "bgWorkerFR" };
-			for (int pass = 0; pass < 3; pass++)
-			{
-				Application.DoEvents();
-				foreach (string w in workers)
-					while (form.Get<BackgroundWorker>(w).IsBusy)
-						Application.DoEvents();
-			}
-		}
-
-		static void Close(ZALROTO.LACVRX form)
-		{
-			form.Set("bFileChange", false);	// no "save changes?" box
-			form.Close();
-			form.Dispose();
 		}
 
 		static MouseEventArgs Click(MouseButtons b, int x, int y)
@@ -105,7 +86,8 @@ namespace LACVRX.Tests
 			}
 			finally
 			{
-				Close(form);
+				CloseUnchanged(form);
+				form.Dispose();
 			}
 		}
 
@@ -131,7 +113,8 @@ namespace LACVRX.Tests
 			}
 			finally
 			{
-				Close(form);
+				CloseUnchanged(form);
+				form.Dispose();
 			}
 		}
 
@@ -191,7 +174,8 @@ namespace LACVRX.Tests
 			}
 			finally
 			{
-				Close(form);
+				CloseUnchanged(form);
+				form.Dispose();
 			}
 		}
 
@@ -219,7 +203,8 @@ namespace LACVRX.Tests
 			}
 			finally
 			{
-				Close(form);
+				CloseUnchanged(form);
+				form.Dispose();
 			}
 		}
 
@@ -241,7 +226,8 @@ namespace LACVRX.Tests
 			}
 			finally
 			{
-				Close(form);
+				CloseUnchanged(form);
+				form.Dispose();
 			}
 		}
 	}

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
 
+using static LACVRX.Tests.FormAccess;
+
 namespace LACVRX.Tests
 {
 	// Project files through the code behind Save and Open: SaveProject writes the project, and
@@ -14,30 +16,9 @@ namespace LACVRX.Tests
 	{
 		static ZALROTO.LACVRX NewForm()
 		{
-			var form = new ZALROTO.LACVRX();
-			form.Show();
+			var form = Shown();
 			Idle(form);
 			return form;
-		}
-
-		// Waits for the background calculations, which share the engine, before the next step.
-		static void Idle(ZALROTO.LACVRX form)
-		{
-			for (int i = 0; i < 600; i++)
-			{
-				Application.DoEvents();
-				if (new[] { "bgWorker", "bgWorkerIso", "bgWorkerSPL", "bgWorkerFR" }.All(n => !form.Get<BackgroundWorker>(n).IsBusy))
-					return;
-				System.Threading.Thread.Sleep(50);
-			}
-		}
-
-		// Types into a text box and leaves it, as the user does.
-		static void Enter(ZALROTO.LACVRX form, string box, string text, string handler)
-		{
-			var tb = form.Get<TextBox>(box);
-			tb.Text = text;
-			form.Raise(handler, tb);
 		}
 
 		static string TempProject()

@@ -2,6 +2,8 @@ using System;
 using System.Windows.Forms;
 using Xunit;
 
+using static LACVRX.Tests.FormAccess;
+
 namespace LACVRX.Tests
 {
 	// The Array Configuration tab driven as the user does: set a control, run its handler, read
@@ -12,9 +14,7 @@ namespace LACVRX.Tests
 
 		static ZALROTO.LACVRX Start()
 		{
-			var form = new ZALROTO.LACVRX();
-			form.Show();
-			Application.DoEvents();
+			var form = Shown();
 			var tabs = form.Get<TabControl>("tabCntrMain");
 			tabs.SelectedTab = form.Get<TabPage>("tabArrayConf");
 			form.Raise("tabArrayConf_Enter", tabs);
@@ -26,8 +26,7 @@ namespace LACVRX.Tests
 		static void Finish(ZALROTO.LACVRX form)
 		{
 			form.Set("nUnits", 1);
-			form.Set("bFileChange", false);
-			form.Close();
+			CloseUnchanged(form);
 			form.Dispose();
 		}
 
