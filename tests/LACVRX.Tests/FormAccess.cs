@@ -47,11 +47,12 @@ namespace LACVRX.Tests
 		}
 	
 
+		// Starts the window as Main does and waits for its first calculations.
 		public static ZALROTO.LACVRX Shown()
 		{
 			var form = new ZALROTO.LACVRX();
 			form.Show();
-			Application.DoEvents();
+			Idle(form);
 			return form;
 		}
 

@@ -15,13 +15,6 @@ namespace LACVRX.Tests
 	// background workers through the engine, and the room, array and frequency controls that feed them.
 	public class MappingTests
 	{
-		static ZALROTO.LACVRX Open()
-		{
-			var f = Shown();
-			Idle(f, "bgWorkerSPL");
-			return f;
-		}
-
 		static float[] Column(float[,] a, int c)
 		{
 			return Enumerable.Range(0, a.GetLength(0)).Select(i => a[i, c]).ToArray();
@@ -63,7 +56,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void SplAttenuation_ComputedAlongThePlanes_RecomputedWhenAPlaneMovesOrTheFrequencyChanges()
 		{
-			using (var f = Open())
+			using (var f = Shown())
 			{
 				Assert.True(f.Get<RadioButton>("rbSPL1").Checked);
 				Assert.True(f.Get<bool>("bDataSPL"));
@@ -91,7 +84,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void Isobars_ComputedPerBox_RecomputedWhenAnArrayMovesOrTheFrequencyChanges()
 		{
-			using (var f = Open())
+			using (var f = Shown())
 			{
 				f.Get<RadioButton>("rbISO").Checked = true;
 				Idle(f, "bgWorkerIso");
@@ -117,7 +110,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void SplMapping_LevelsAndColoursComputed_RecomputedWhenAnArrayMovesOrTheFrequencyChanges()
 		{
-			using (var f = Open())
+			using (var f = Shown())
 			{
 				f.Get<RadioButton>("rbColMap").Checked = true;
 				Idle(f, "bgWorker");
@@ -156,7 +149,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void Workers_RestartWithTheNewInputWhenItChangesWhileTheyAreBusy()
 		{
-			using (var f = Open())
+			using (var f = Shown())
 			{
 				var cb = f.Get<ComboBox>("cbFreq1");
 				// The SPL run for one band ends before the form has taken its result, the next
@@ -200,7 +193,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void Planes_AddedParallelThroughTheCursorAndDeletedFromTheContextMenus()
 		{
-			using (var f = Open())
+			using (var f = Shown())
 			{
 				var pc = f.Get<float[,]>("PlaneCoords");
 				var old1 = new[] { pc[1, 0], pc[1, 1], pc[1, 2], pc[1, 3] };
@@ -238,7 +231,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void Planes_EditedByDistanceAndAngleFromTheLockPoint()
 		{
-			using (var f = Open())
+			using (var f = Shown())
 			{
 				f.Get<RadioButton>("rbDistAngle").Checked = true;
 				// Plane 1 runs from (10, 4) to (60, 10); the lock point is the origin.
@@ -267,7 +260,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void Dragging_MovesPlaneEndsAndArrays_UnlessLocked()
 		{
-			using (var f = Open())
+			using (var f = Shown())
 			{
 				var pc = f.Get<float[,]>("PlaneCoords");
 				Point end = Pix(f, 10, 4);
@@ -305,7 +298,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void GainsAndDelays_ReachTheLevelsAlongThePlanes()
 		{
-			using (var f = Open())
+			using (var f = Shown())
 			{
 				float[] start = Column(f.Get<float[][,]>("SPLpl0")[0], 16);
 				// One step down on the master gain lowers every box, so every level, by 0.5 dB.
@@ -337,7 +330,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void FrequencySelectors_ChooseTheBandsComputed()
 		{
-			using (var f = Open())
+			using (var f = Shown())
 			{
 				var good = f.Get<bool[]>("bSPLDataGood");
 				Assert.Equal(new[] { true, false, false, false }, good);
@@ -361,7 +354,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void Zoom_ScalesTheCurvesDistanceFromThePlanes()
 		{
-			using (var f = Open())
+			using (var f = Shown())
 			{
 				PointF[] dr = f.Get<PointF[][]>("PntsDr")[0], bp = f.Get<PointF[]>("BoxPoints");
 				int s = f.Get<int[]>("nAngS")[0];
@@ -383,7 +376,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void BottomsOfBothArrays_StayWithTheirOwnArray()
 		{
-			using (var f = Open())
+			using (var f = Shown())
 			{
 				string botX = f.Get<TextBox>("tbArr1BotX").Text, botY = f.Get<TextBox>("tbArr1BotY").Text;
 				f.Call("Arr2LampM_MouseClick", f.Get<Panel>("Arr2LampM"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
@@ -406,7 +399,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void MetricUnits_RaysReachTheCeilingAndTheMapReadsOutInMetres()
 		{
-			using (var f = Open())
+			using (var f = Shown())
 			{
 				var opt = f.Get<Form>("DlgOpt");
 				opt.GetType().GetField("nUnits").SetValue(opt, 2);

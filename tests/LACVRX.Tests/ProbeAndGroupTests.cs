@@ -16,13 +16,6 @@ namespace LACVRX.Tests
 	{
 		const int Band630 = 14;	// Frequency[14] = 630 Hz, the centre of EQ filter 3
 
-		static ZALROTO.LACVRX Start()
-		{
-			var form = Shown();
-			Idle(form);
-			return form;
-		}
-
 		static MouseEventArgs Click(MouseButtons b, int x, int y)
 		{
 			return new MouseEventArgs(b, 1, x, y, 0);
@@ -48,7 +41,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void Probe_CurveFollowsEqGainOfABox_CancelPutsItBack()
 		{
-			var form = Start();
+			var form = Shown();
 			try
 			{
 				// Right-click plane 1 at 40% of its length, in panel pixels, then "Add Freq. Probe".
@@ -94,7 +87,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void Marker_FollowsTheMouseAndTheArrowKeysOnTheGraph()
 		{
-			var form = Start();
+			var form = Shown();
 			try
 			{
 				var graph = form.Get<Control>("panFR");
@@ -137,7 +130,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void Group_TakesTheEqOfItsBox_AndIsRemovedFromItsOwnArray()
 		{
-			var form = Start();
+			var form = Shown();
 			try
 			{
 				var menu = form.Get<ContextMenuStrip>("contMenuGroup");
@@ -182,7 +175,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void Group_OfAGroundStackedArrayTakesTheEqOfItsBox()
 		{
-			var form = Start();
+			var form = Shown();
 			try
 			{
 				form.Call("Arr1Ground_MouseClick", form.Get<Control>("Arr1GroundM"), Click(MouseButtons.Left, 1, 1));
@@ -211,7 +204,7 @@ namespace LACVRX.Tests
 		[Fact]
 		public void Group_SelectionOnConfigurationTabIsShownAndClearedOnItsLabels()
 		{
-			var form = Start();
+			var form = Shown();
 			try
 			{
 				form.Get<TabControl>("tabCntrMain").SelectedTab = form.Get<TabPage>("tabArrayConf");

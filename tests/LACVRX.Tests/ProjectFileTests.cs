@@ -14,13 +14,6 @@ namespace LACVRX.Tests
 	// OpenProject, which the Open handlers call after their dialog, reads it into another window.
 	public class ProjectFileTests
 	{
-		static ZALROTO.LACVRX NewForm()
-		{
-			var form = Shown();
-			Idle(form);
-			return form;
-		}
-
 		static string TempProject()
 		{
 			return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vrxac");
@@ -33,7 +26,7 @@ namespace LACVRX.Tests
 			float weight1, weight2, front1;
 			try
 			{
-				using (var a = NewForm())
+				using (var a = Shown())
 				{
 					a.Get<TextBox>("tbProjectM").Text = "Main hall";
 					Enter(a, "tbArr1AngleM", "-8", "tbArr1AngleM_Leave");
@@ -60,7 +53,7 @@ namespace LACVRX.Tests
 					a.Close();
 				}
 
-				using (var b = NewForm())
+				using (var b = Shown())
 				{
 					Assert.True((bool)b.Call("OpenProject", file));
 					Idle(b);
@@ -102,7 +95,7 @@ namespace LACVRX.Tests
 			string good = TempProject(), notXml = TempProject(), badValue = TempProject();
 			try
 			{
-				using (var form = NewForm())
+				using (var form = Shown())
 				{
 					form.Get<TextBox>("tbProjectM").Text = "Main hall";
 					Enter(form, "tbArr1AngleM", "-8", "tbArr1AngleM_Leave");
