@@ -1277,9 +1277,9 @@ namespace ZALROTO
                         for (j = 0; j < 4; j++)
                         {
                             // The bottom frame coordinates are relative to the last box, so corner
-                            // 3 of box nLB is added to place them.
-                            px = BottomFrameX1[j] + BoxesCoords1[nLB, 3].X;
-                            py = BottomFrameY1[j] + BoxesCoords1[nLB, 3].Y;
+                            // 3 of array 1's last box is added to place them.
+                            px = BottomFrameX1[j] + BoxesCoords1[nArr1BoxNum - 1, 3].X;
+                            py = BottomFrameY1[j] + BoxesCoords1[nArr1BoxNum - 1, 3].Y;
 
                             if (xmin > px) xmin = px;
                             if (xmax < px) xmax = px;
@@ -1345,8 +1345,8 @@ namespace ZALROTO
                     {
                         for (j = 0; j < 4; j++)
                         {
-                            px = BottomFrameX2[j];
-                            py = BottomFrameY2[j];
+                            px = BottomFrameX2[j] + BoxesCoords2[nArr2BoxNum - 1, 3].X;
+                            py = BottomFrameY2[j] + BoxesCoords2[nArr2BoxNum - 1, 3].Y;
 
                             if (xmin > px) xmin = px;
                             if (xmax < px) xmax = px;

@@ -558,14 +558,16 @@ namespace ZALROTO
                 }
             }
 
-            //Set number of boxes variables
+            //Set number of boxes variables, and copy the count to the twin text box on the other tab
             if (Narr == 1)
             {
                 nArr1SubNumGr = iCB;
+                tbArr1SubNumM.Text = tbArr1SubNumC.Text = tb.Text;
             }
             else
             {
                 nArr2SubNumGr = iCB;
+                tbArr2SubNumM.Text = tbArr2SubNumC.Text = tb.Text;
             }
 
             // Fills the sub list boxes for the new count.

@@ -432,7 +432,7 @@ namespace ZALROTO
             }
             gr.SmoothingMode = smoothingMode;
             points = (PointF[])null;
-            if (bShowMarker)
+            if (bShowMarker && bFR[NumCurve])
             {
                 float num5 = (float)(CoefX * Math.Log10((double)(Fmark / 20.0)));
                 using (Pen pen = new Pen(clrFR[NumCurve]))

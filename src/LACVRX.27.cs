@@ -697,6 +697,7 @@ namespace ZALROTO
 
         private void copyFrRespToClipboardToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            tabCntrMain.SelectedTab = tabMapping;
             bClipboardFR = true;
             panFR.Refresh();
         }

@@ -758,7 +758,8 @@ namespace ZALROTO
         /// <summary>
         /// Resets every default filter set: Flts1 and Flts2 for rows 0..6, the ground sets FltsGr1
         /// and FltsGr2 only for rows 0..3, and all EQ gains. Then the ground defaults for the first
-        /// four box types are copied into the working sets FltsCalc1 and FltsCalc2.
+        /// four box types, and the flown ones for rows 4..6, are copied into the working sets
+        /// FltsCalc1 and FltsCalc2.
         /// </summary>
         private void FiltersInit()
         {
@@ -979,6 +980,15 @@ namespace ZALROTO
                     FltsCalc2[ (int)bt, n ] = FltsGr2[ (int)bt, n ];
                 }  // n
             }  // bt
+            // Boxes 5..7, which only a flown array has, take the flown defaults.
+            for ( i = 4; i < 7; i ++ )
+            {  // i
+                for ( n = 0; n < FilterCount; n ++ )
+                {  // n
+                    FltsCalc1[ i, n ] = Flts1[ i, n ];
+                    FltsCalc2[ i, n ] = Flts2[ i, n ];
+                }  // n
+            }  // i
         }  // FiltersInit
 
         /// <summary>

@@ -932,12 +932,15 @@ namespace ZALROTO {
 
         private void copyToClipboardToolStripMenuItem_Click(object sender, System.EventArgs e) {
             // bClipboard is set before the repaint, so the paint handler of panelText sends this
-            // drawing to the clipboard.
+            // drawing to the clipboard. The view's tab is shown first, as the Edit menu is
+            // reached from either tab.
+            tabCntrMain.SelectedTab = tabMapping;
             bClipboard = true;
             panelText.Refresh();
         }
 
         private void copyToClipboardToolStripMenuItem1_Click(object sender, System.EventArgs e) {
+            tabCntrMain.SelectedTab = tabArrayConf;
             bClipboard = true;
             panelPlotA.Refresh();
         }

@@ -70,8 +70,12 @@ namespace ZALROTO
 	
 			prevDlg.WindowState = FormWindowState.Maximized;
 			// Any failure during preview is shown in full in a message box rather than stopping
-			// the form.
+			// the form. The document's print controller is kept across the preview: Mono's
+			// preview prints through one that a print has wrapped, and leaves its own behind.
+			PrintController pc = prnDoc.PrintController;
+			prnDoc.PrintController = null;
 			prevDlg.ShowDialog();
+			prnDoc.PrintController = pc;
             }
             catch(Exception exc)
             {

@@ -259,10 +259,10 @@ namespace ZALROTO
 					{
 						BlackPen.DashCap = DashCap.Flat;
 						// The bottom frame is drawn relative to the bottom-left outline point of
-						// cabinet nLB. This offset is added on top of the usual xx/yy origin with
-						// the XminPl shift.
-						xc = xx + (int)(BoxesCoords[nLB, 3].X * Kself);
-						yc = yy - (int)(BoxesCoords[nLB, 3].Y * Kself);
+						// the array's last cabinet. This offset is added on top of the usual xx/yy
+						// origin with the XminPl shift.
+						xc = xx + (int)(BoxesCoords[nBoxNum - 1, 3].X * Kself);
+						yc = yy - (int)(BoxesCoords[nBoxNum - 1, 3].Y * Kself);
 						x1 = FrameX2[0]; y1 = FrameY2[0];
 						p1Array[0] = new PointF((x1 - XminPl) * Kself + xc, (koef - y1) * Kself + yc);
 						x1 = FrameX2[1]; y1 = FrameY2[1];

@@ -333,6 +333,9 @@ namespace ZALROTO
 
             //arrays & angles
 
+            // A new project has planes 1 and 2 only, as at the start; all-zero planes are unused.
+            Array.Clear(PlaneCoords, 0, PlaneCoords.Length);
+
             //array1
 
             PlaneCoords[0, 0] = (float)10.0;

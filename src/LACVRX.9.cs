@@ -245,8 +245,20 @@ namespace ZALROTO
                 }
             }
 
-            // Gains are reread from the graph and stored the same way as on update, so GainEQ
-            // matches the restored state.
+            // The gains of every restored box are recomputed as eqgraph_CurveChanged does, since
+            // a group or the linked filters may have changed boxes other than the open one.
+            int nTot = nn == 1 ? (bArr1Flown ? nArr1BoxNum : nArr1BoxNumGr) : (bArr2Flown ? nArr2BoxNum : nArr2BoxNumGr);
+            for (int i = 0; i < nTot; i++)
+            {
+                for (int j = 0; j < FilterCount; j++)
+                    eqgraphCalc.updateControls(j, nn == 1 ? FltsCalc1[i, j] : FltsCalc2[i, j]);
+                eqgraphCalc.GetGain(Frequency, Dat48);
+                for (int j = 0; j < 27; j++)
+                    GainEQ[nn == 1 ? i : i + 7, j] = Dat48[j];
+            }
+
+            // The open box's gain is reread from the graph and stored the same way as on update,
+            // so GainEQ matches the restored state.
             this.eqgraph.GetGain(Frequency, Dat48); 
             float t;
             for (int i = 0; i < 27; i++)

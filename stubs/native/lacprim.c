@@ -3,7 +3,8 @@
  * (DllLoad, GetExportedFuncs; delegates in LACVRX.34.cs).
  * Each box is a set of point sources at the positions from SetCompPositions; a source gives
  * a level falling 20log10(r) from REF_DB at 1 m, plus its box's EQ gain minus its attenuation,
- * and arrives after r / c plus its array's delay. The sources are summed as complex pressures.
+ * plus its throw mode's level (LT +3, MT 0, ST -3 dB, as the mode buttons are labelled), and
+ * arrives after r / c plus its array's delay. The sources are summed as complex pressures.
  */
 #include <math.h>
 #include <string.h>
@@ -17,7 +18,8 @@
 static const double freq[NFR] = { 20, 31, 40, 50, 63, 80, 100, 125, 160, 200, 250, 315, 400, 500,
 	630, 800, 1000, 1250, 1600, 2000, 2500, 3150, 4000, 5000, 6300, 8000, 10000 };
 
-/* IPValue: [2],[3] box counts, [5],[6] arrays on, [9],[10] array delays in us, [40+b],[50+b] box attenuation in 0.1 dB */
+/* IPValue: [2],[3] box counts, [5],[6] arrays on, [9],[10] array delays in us, [40+b],[50+b] box attenuation in 0.1 dB,
+ * [60+b],[70+b] box throw mode (0 LT, 1 MT, 2 ST) */
 static int par[NPAR];
 static float gain[2 * NBOX][NFR];		/* GainEQ[14,27]: rows 0..6 array 1, 7..13 array 2 */
 static float pos[2 * NBOX * NSRC][2];	/* Pos rows: array * 42 + box * 6 + source; x, y in m */
@@ -105,7 +107,8 @@ static float level(int s, int k, float *phase, float *arrival)
 			for (nsrc = 1, n = 1; n < NSRC; n++)
 				if (p[n][0] != 0 || p[n][1] != 0)
 					nsrc++;
-			db = REF_DB - 20 * log10(nsrc) + gain[a * NBOX + b][k] - par[40 + 10 * a + b] / 10.0;
+			db = REF_DB - 20 * log10(nsrc) + gain[a * NBOX + b][k] - par[40 + 10 * a + b] / 10.0
+				+ 3.0 * (1 - par[60 + 10 * a + b]);
 			for (n = 0; n < NSRC; n++) {
 				double dx, dy, r, t, amp;
 
