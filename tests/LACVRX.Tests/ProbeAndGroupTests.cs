@@ -85,6 +85,25 @@ namespace LACVRX.Tests
 		}
 
 		[Fact]
+		public void FlownBox5_HasItsOwnFiltersAndItsEqReachesItsGain()
+		{
+			var form = Shown();
+			try
+			{
+				Enter(form, "tbArr1BoxNumM", "5", "tbArr1BoxNumM_Leave");
+				Idle(form);
+				SetBoxFilterGain(form, 4, 2, -12);
+				Assert.Equal("PEQ", form.Get<EQGraphControl.filter[,]>("FltsCalc1")[4, 2].type);
+				Assert.Equal(-12.0, form.Get<float[,]>("GainEQ")[4, Band630], 2);
+			}
+			finally
+			{
+				CloseUnchanged(form);
+				form.Dispose();
+			}
+		}
+
+		[Fact]
 		public void Marker_FollowsTheMouseAndTheArrowKeysOnTheGraph()
 		{
 			var form = Shown();
@@ -128,7 +147,7 @@ namespace LACVRX.Tests
 		}
 
 		[Fact]
-		public void Group_TakesTheEqOfItsBox_AndIsRemovedFromItsOwnArray()
+		public void Group_TakesTheEqOfItsBox_CancelPutsItBack_AndIsRemovedFromItsOwnArray()
 		{
 			var form = Shown();
 			try
@@ -149,8 +168,12 @@ namespace LACVRX.Tests
 				Assert.Equal(flts[0, 2], flts[2, 2]);
 				Assert.Equal(6.0, gains[1, Band630], 2);
 				Assert.Equal(0.0, gains[3, Band630], 2);
-				form.Get<EQ>("eqgraph").Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+
+				// Cancel puts back the group's filters and their gains.
+				form.Get<EQ>("eqgraph").Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick();
 				Idle(form);
+				Assert.Equal(0.0, flts[1, 2].gain);
+				Assert.Equal(0.0, gains[1, Band630], 2);
 
 				// A group on array 2 too; then Remove Group over array 1's group panel removes that one.
 				Select(form, 2, 0, 1);

@@ -90,6 +90,29 @@ namespace LACVRX.Tests
 		}
 
 		[Fact]
+		public void FileNew_GivesAnUntitledProjectWithTheStartRoom()
+		{
+			using (var form = Shown())
+			{
+				float[,] start = (float[,])form.Get<float[,]>("PlaneCoords").Clone();
+				form.Get<TextBox>("tbProjectM").Text = "Main hall";
+				Enter(form, "tbDistFrPl3", "20", "tbDist_Leave");
+				Enter(form, "tbDistRrPl3", "40", "tbDist_Leave");
+				Idle(form);
+				// As after a save, so that New asks nothing.
+				form.Set("bFileChange", false);
+
+				form.Get<ToolStripMenuItem>("newToolStripMenuItem").PerformClick();
+				Idle(form);
+				Assert.Equal("", form.Get<TextBox>("tbProjectM").Text);
+				Assert.EndsWith("Untitled", form.Text);
+				Assert.Equal(start, form.Get<float[,]>("PlaneCoords"));
+				Assert.Equal("0", form.Get<TextBox>("tbDistRrPl3").Text);
+				CloseUnchanged(form);
+			}
+		}
+
+		[Fact]
 		public void NonProjectFile_IsRefusedAndLeavesTheProjectAsItWas()
 		{
 			string good = TempProject(), notXml = TempProject(), badValue = TempProject();

@@ -240,6 +240,29 @@ namespace LACVRX.Tests
 		}
 
 		[Fact]
+		public void BothFrames_EachArrayMeasuresItsOwnLastBox()
+		{
+			var form = Start();
+			var cbFrame = form.Get<ComboBox>("cbFrame");
+			cbFrame.SelectedIndex = 3; // Both frames, the lower one under the last box
+			Type(form, "tbArr1AngleC", "-14");
+			form.Call("Arr2LampC_MouseClick", form.Get<Control>("Arr2LampC"), new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+			cbFrame.SelectedIndex = 3;
+			Type(form, "tbArr2AngleC", "-14");
+
+			// Array 2 set up like array 1 measures the same.
+			float height1 = form.Get<float>("ArrayHeight1"), depth1 = form.Get<float>("ArrayDepth1");
+			Assert.Equal(height1, form.Get<float>("ArrayHeight2"));
+			Assert.Equal(depth1, form.Get<float>("ArrayDepth2"));
+
+			// Another box count on array 2 leaves array 1's figures as they were.
+			Type(form, "tbArr2BoxNumC", "2");
+			Assert.Equal(height1, form.Get<float>("ArrayHeight1"));
+			Assert.Equal(depth1, form.Get<float>("ArrayDepth1"));
+			Finish(form);
+		}
+
+		[Fact]
 		public void MetricUnits_ShowKilogramsAndMetres()
 		{
 			var form = Start();
