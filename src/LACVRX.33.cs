@@ -941,6 +941,7 @@ namespace ZALROTO {
 
         private void copyToClipboardToolStripMenuItem1_Click(object sender, System.EventArgs e) {
             tabCntrMain.SelectedTab = tabArrayConf;
+            panelTextA.Refresh();
             bClipboard = true;
             panelPlotA.Refresh();
         }

@@ -58,9 +58,21 @@ namespace LACVRX.Tests
 		}
 
 		[Fact]
-		public void EditCopyFrequencyResponse_PutsTheGraphWithItsLabelsOnTheClipboard()
+		public void EditCopies_PutTheViewsWithTheirLabelsOnTheClipboard()
 		{
 			var form = Shown();
+			// The suspension view chosen before Array Configuration was ever shown is the same
+			// copy as one chosen later.
+			var copySusp = form.Get<ToolStripMenuItem>("copySuspToClipboardToolStripMenuItem");
+			copySusp.PerformClick();
+			Application.DoEvents();
+			Bitmap first = ClipboardImage();
+			form.Get<TabControl>("tabCntrMain").SelectedIndex = 0;
+			copySusp.PerformClick();
+			Application.DoEvents();
+			Bitmap later = ClipboardImage();
+			Assert.Equal(later.Size, first.Size);
+			Assert.Equal(DarkPixels(later), DarkPixels(first));
 			Clipboard.SetText("before");
 
 			form.Get<ToolStripMenuItem>("copyFrRespToClipboardToolStripMenuItem").PerformClick();
