@@ -388,7 +388,7 @@ namespace ZALROTO
 
                 // Only line-array boxes (type value 2 or lower) add the 15 degree step between
                 // boxes. Other element types leave the angle for the next element unchanged.
-                if ((int)Arr1Boxes[j] <= 2)
+                if ((int)bt <= 2)
                 {
                     RelAngle += 15.0 * DegRad;
                 }
@@ -812,7 +812,7 @@ namespace ZALROTO
                 // Y axis relative to array origin
                 CGYaxis2 += XgravityY2[j] * BoxWeight2[j];
 
-                if ((int)Arr2Boxes[j] <= 2)
+                if ((int)bt <= 2)
                 {
                     RelAngle += 15.0 * DegRad;
                 }
