@@ -196,8 +196,7 @@ namespace ZALROTO
                 // The count is kept in nArr1SubNumGr even when the array is flown.
                 if (this.nArr1SubNumGr < iMax)
                 {
-                    this.nArr1SubNumGr++;
-                    this.tbArr1SubNumM.Text = this.nArr1SubNumGr.ToString();
+                    this.tbArr1SubNumM.Text = (this.nArr1SubNumGr + 1).ToString();
                     this.tbArr1SubNumC.Text = this.tbArr1SubNumM.Text;
                 }
                 else
@@ -207,8 +206,7 @@ namespace ZALROTO
             }
             else if ((e.Type == ScrollEventType.SmallIncrement) && (this.nArr1SubNumGr > iMin))
             {
-                this.nArr1SubNumGr--;
-                this.tbArr1SubNumM.Text = this.nArr1SubNumGr.ToString();
+                this.tbArr1SubNumM.Text = (this.nArr1SubNumGr - 1).ToString();
                 this.tbArr1SubNumC.Text = this.tbArr1SubNumM.Text;
             }
             else
@@ -216,7 +214,7 @@ namespace ZALROTO
                 return;
             }
 
-            // Validates the text box and applies the count, which is already stored in the field.
+            // Validates the text box and stores the count in the field when it is in range.
             // This enables or disables the sub rows and recomputes the pivots.
             this.ArrNumSubChange(1, this.tbArr1SubNumM, true);
 
@@ -271,8 +269,7 @@ namespace ZALROTO
             {
                 if (this.nArr2SubNumGr < iMax)
                 {
-                    this.nArr2SubNumGr++;
-                    this.tbArr2SubNumM.Text = this.nArr2SubNumGr.ToString();
+                    this.tbArr2SubNumM.Text = (this.nArr2SubNumGr + 1).ToString();
                     this.tbArr2SubNumC.Text = this.tbArr2SubNumM.Text;
                 }
                 else
@@ -282,8 +279,7 @@ namespace ZALROTO
             }
             else if ((e.Type == ScrollEventType.SmallIncrement) && (this.nArr2SubNumGr > iMin))
             {
-                this.nArr2SubNumGr--;
-                this.tbArr2SubNumM.Text = this.nArr2SubNumGr.ToString();
+                this.tbArr2SubNumM.Text = (this.nArr2SubNumGr - 1).ToString();
                 this.tbArr2SubNumC.Text = this.tbArr2SubNumM.Text;
             }
             else
@@ -291,8 +287,8 @@ namespace ZALROTO
                 return;
             }
 
-            // Validates the text box and applies the count, which is already stored in
-            // nArr2SubNumGr.
+            // Validates the text box and stores the count in nArr2SubNumGr when it is in
+            // range.
             this.ArrNumSubChange(2, this.tbArr2SubNumM, true);
 
             if (this.tabCntrMain.SelectedTab == this.tabArrayConf)
