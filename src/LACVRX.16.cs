@@ -241,7 +241,8 @@ namespace ZALROTO
                                                    out x, out y);
                                         pointFArray[0].X = point_1.X + (float)(x * (point_2.X - point_1.X));
                                         pointFArray[0].Y = point_1.Y + (float)(x * (point_2.Y - point_1.Y));
-                                        j = 1;
+                                        pointFArray[1] = point_2;
+                                        j = 2;
                                     }
                                     else
                                     {
@@ -379,8 +380,8 @@ namespace ZALROTO
                     float[] y1 = new float[27];
                     double[] num2 = new double[27];
                     double[] num3 = new double[27];
-                    // The in-between points are filled only in this branch. Otherwise they stay at
-                    // (0,0), and DrawLines joins them to the origin.
+                    // The in-between points follow the spline in this branch. Otherwise they are
+                    // placed on straight lines between the knots.
                     if (bUseParamEQ)
                     {
                         int index;
@@ -421,6 +422,14 @@ namespace ZALROTO
                         {
                             num2[index] = points[index].X;
                             num3[index] = points[index].Y;
+                        }
+                        for (int index = 0; index <= 25; index = checked(index + 1))
+                        {
+                            for (int k = 1; k <= 3; k++)
+                            {
+                                pointFArray[index * 4 + k].X = points[index].X + (points[index + 1].X - points[index].X) * k / 4f;
+                                pointFArray[index * 4 + k].Y = points[index].Y + (points[index + 1].Y - points[index].Y) * k / 4f;
+                            }
                         }
                     }
                     using (Pen pen = new Pen(clrFR[i]))
