@@ -46,7 +46,7 @@ namespace ZALROTO
                 if (n <= nnAng)
                 {
                     SPLsm[n - 1, iFr] = SPL[n - 1, iFr];
-                    if (MaxSPL[iFr] < SPLsm[i - 1, iFr]) MaxSPL[iFr] = SPLsm[i - 1, iFr];
+                    if (MaxSPL[iFr] < SPLsm[n - 1, iFr]) MaxSPL[iFr] = SPLsm[n - 1, iFr];
                 }
                 else
                 {
@@ -71,7 +71,7 @@ namespace ZALROTO
                 if (n <= nnAng)
                 {
                     SPLsm[n - 1, iFr] = SPL[n - 1, iFr];
-                    if (MaxSPL[iFr] < SPLsm[i - 1, iFr]) MaxSPL[iFr] = SPLsm[i - 1, iFr];
+                    if (MaxSPL[iFr] < SPLsm[n - 1, iFr]) MaxSPL[iFr] = SPLsm[n - 1, iFr];
                 }
                 else
                 {
@@ -120,8 +120,8 @@ namespace ZALROTO
                 // not nnAng, so n must not exceed the row count here.
                 SPLsm[n - 2, iFr] = (SPL[n - 1, iFr] + SPL[n - 2, iFr] + SPL[n - 3, iFr]) / 3f;
                 SPLsm[n - 1, iFr] = SPL[n - 1, iFr];
-                if (MaxSPL[iFr] < SPLsm[i - 2, iFr]) MaxSPL[iFr] = SPLsm[i - 2, iFr];
-                if (MaxSPL[iFr] < SPLsm[i - 1, iFr]) MaxSPL[iFr] = SPLsm[i - 1, iFr];
+                if (MaxSPL[iFr] < SPLsm[n - 2, iFr]) MaxSPL[iFr] = SPLsm[n - 2, iFr];
+                if (MaxSPL[iFr] < SPLsm[n - 1, iFr]) MaxSPL[iFr] = SPLsm[n - 1, iFr];
                 return;
             }
 
@@ -156,8 +156,8 @@ namespace ZALROTO
                 }
                 SPLsm[n - 2, iFr] = (SPL[n - 1, iFr] + SPL[n - 2, iFr] + SPL[n - 3, iFr]) / 3f;
                 SPLsm[n - 1, iFr] = SPL[n - 1, iFr];
-                if (MaxSPL[iFr] < SPLsm[i - 1, iFr]) MaxSPL[iFr] = SPLsm[i - 1, iFr];
-                if (MaxSPL[iFr] < SPLsm[i - 2, iFr]) MaxSPL[iFr] = SPLsm[i - 2, iFr];
+                if (MaxSPL[iFr] < SPLsm[n - 1, iFr]) MaxSPL[iFr] = SPLsm[n - 1, iFr];
+                if (MaxSPL[iFr] < SPLsm[n - 2, iFr]) MaxSPL[iFr] = SPLsm[n - 2, iFr];
                 return;
             }
         }
@@ -774,16 +774,25 @@ namespace ZALROTO
                 // Y. Editing one of them reads its partner from the other text box.
                 if (j == 0)
                 {
-                    // This float.Parse is not inside the try, so non-numeric text in the partner
-                    // box throws here.
-                    dX = float.Parse(tbPlArr[i, 2].Text);
+                    // Non-numeric text in the partner box stops the edit with a message.
+                    if (!float.TryParse(tbPlArr[i, 2].Text, out dX))
+                    {
+                        MessageBox.Show("Error! Please reenter value for distance.");
+                        tb.Focus(); tb.SelectAll();
+                        return;
+                    }
                     PlaneCoords[i, 0] = SLockX + (float)(d * Math.Cos(dX * DegRad));
                     PlaneCoords[i, 2] = SLockY + (float)(d * Math.Sin(dX * DegRad));
                 }
                 else
                     if (j == 1)
                     {
-                        dX = float.Parse(tbPlArr[i, 3].Text);
+                        if (!float.TryParse(tbPlArr[i, 3].Text, out dX))
+                        {
+                            MessageBox.Show("Error! Please reenter value for distance.");
+                            tb.Focus(); tb.SelectAll();
+                            return;
+                        }
                         PlaneCoords[i, 1] = SLockX + (float)(d * Math.Cos(dX * DegRad));
                         PlaneCoords[i, 3] = SLockY + (float)(d * Math.Sin(dX * DegRad));
                     }
@@ -791,7 +800,12 @@ namespace ZALROTO
                         if (j == 2)
                         {
                             dX = d;
-                            d = float.Parse(tbPlArr[i, 0].Text);
+                            if (!float.TryParse(tbPlArr[i, 0].Text, out d))
+                            {
+                                MessageBox.Show("Error! Please reenter value for distance.");
+                                tb.Focus(); tb.SelectAll();
+                                return;
+                            }
                             if (nUnits == 2)
                                 d *= m2Ft;
                             PlaneCoords[i, 0] = SLockX + (float)(d * Math.Cos(dX * DegRad));
@@ -801,7 +815,12 @@ namespace ZALROTO
                             if (j == 3)
                             {
                                 dX = d;
-                                d = float.Parse(tbPlArr[i, 1].Text);
+                                if (!float.TryParse(tbPlArr[i, 1].Text, out d))
+                                {
+                                    MessageBox.Show("Error! Please reenter value for distance.");
+                                    tb.Focus(); tb.SelectAll();
+                                    return;
+                                }
                                 if (nUnits == 2)
                                     d *= m2Ft;
                                 PlaneCoords[i, 1] = SLockX + (float)(d * Math.Cos(dX * DegRad));
