@@ -517,6 +517,7 @@ namespace ZALROTO
 				Arr2GrBotX = f;
 				Arr2GrTopX += dX;
 			}
+			ArrBottomCalc();
 			float tRW = RW;
 			float tRH = RH;
 			float tXGrmin = XGrmin;
@@ -574,6 +575,7 @@ namespace ZALROTO
 				Arr2GrBotY = f;
 				Arr2GrTopY += dY;
 			}
+			ArrBottomCalc();
 			float tRW = RW;
 			float tRH = RH;
 			float tXGrmin = XGrmin;
@@ -727,7 +729,7 @@ namespace ZALROTO
 								(PlaneCoords[n,0] - PlaneCoords[n,1]);
 							// On steep planes X is derived from Y, avoiding large errors from a
 							// near-infinite slope.
-							if(dCoeff > 100)
+							if(Math.Abs(dCoeff) > 100)
 							{
 								mYw0 = Y;
 								mXw0 = GetXcoord(n,Y);
