@@ -84,7 +84,7 @@ namespace ZALROTO
                             float fSlope = (PlaneCoords[i, 2] - PlaneCoords[i, 3]) / (PlaneCoords[i, 0] - PlaneCoords[i, 1]);
                             // For steep planes, X is solved from Y, and otherwise Y is solved from
                             // X. This keeps the snapped point from jumping far along the line.
-                            if (fSlope > 1f) // plane is mostly vertical
+                            if (Math.Abs(fSlope) > 1f) // plane is mostly vertical
                             {
                                 mYw0 = Y;
                                 mXw0 = GetXcoord(i, Y);
@@ -354,7 +354,7 @@ namespace ZALROTO
                         mYw[nSelFR] = 0.1f * fVertLim;
                         StartFRcalc();
                     }
-                    else if (mXw[nSelFR] > fHorLim || (mYw[nSelFR] > fVertLim && fVertLim > 0f) || (mYw[nSelFR] < fVertLim && fVertLim < 0f))
+                    else if ((mXw[nSelFR] > fHorLim && fHorLim > 0f) || (mXw[nSelFR] < fHorLim && fHorLim < 0f) || (mYw[nSelFR] > fVertLim && fVertLim > 0f) || (mYw[nSelFR] < fVertLim && fVertLim < 0f))
                     {
                         mXw[nSelFR] = 0.9f * fHorLim; // move direct field point back onto the plane
                         mYw[nSelFR] = 0.9f * fVertLim;
@@ -442,13 +442,13 @@ namespace ZALROTO
             }
             if (bArr1Sel)
             {
-                mXb = Arr1TopX;
-                mYb = Arr1TopY;
+                mXb = bArr1Flown ? Arr1TopX : Arr1GrTopX;
+                mYb = bArr1Flown ? Arr1TopY : Arr1GrTopY;
             }
             if (bArr2Sel)
             {
-                mXb = Arr2TopX;
-                mYb = Arr2TopY;
+                mXb = bArr2Flown ? Arr2TopX : Arr2GrTopX;
+                mYb = bArr2Flown ? Arr2TopY : Arr2GrTopY;
             }
             int i, j;
             int iX;
