@@ -626,13 +626,13 @@ namespace ZALROTO
                     }
                 }
             }
-            // Fallback when no perpendicular hits: every slot's ends are checked, whether drawn or
-            // not.
+            // Fallback when no perpendicular hits: the ends of every drawn slot are checked.
             if (iMin == -1)
             {
                 DistMin = 0;
                 for (i = 0; i < 4; i++)
                 {
+                    if (!bDrawPL[i]) continue;
                     tmpX = mX0 - PlaneCoords[i, 0];
                     tmpY = mY0 - PlaneCoords[i, 2];
                     Dist = (float)Math.Sqrt(tmpX * tmpX + tmpY * tmpY);
@@ -675,6 +675,7 @@ namespace ZALROTO
                     }
                 }
             }
+            if (iMin == -1) return;
             for (i = 0; i < 4; i++) // add a plane
             {
                 if (!bDrawPL[i])
