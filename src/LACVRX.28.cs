@@ -218,14 +218,15 @@ namespace ZALROTO
         }
 
         /// <summary>
-        /// This is the array 2 counterpart. Unlike the array 1 handler, it does not clear bRecalc
-        /// before calling Box1Changed.
+        /// This is the array 2 counterpart. Like the array 1 handler, it clears bRecalc before
+        /// calling Box1Changed.
         /// </summary>
         private void cbArr2Box1_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             if (!bRecalc) {
                 return;
             }
+            bRecalc = false;
             ComboBox CB = (ComboBox)sender;
             if (bArr2Flown) {
                 Box1Changed(nArr2BoxNum, Arr2Boxes, CB, cbArr2BoxesM, cbArr2BoxesC, pnlArr2Throw);
