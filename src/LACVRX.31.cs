@@ -418,7 +418,7 @@ namespace ZALROTO
                 else
                 {  // add ascending
                     // make a reference
-                    BoxRef = Arr1Boxes[ OldValue - 1 ];
+                    BoxRef = Arr1Boxes[ Math.Max( OldValue - 1, 0 ) ];
                     for ( i = OldValue; i < NewValue; i ++ )
                     {
                         btnArr1BoxesEQ[ i ].Enabled = true;
@@ -490,7 +490,7 @@ namespace ZALROTO
                 else
                 {  // add ascending
                     // make a reference
-                    BoxRef = Arr2Boxes[ OldValue - 1 ];
+                    BoxRef = Arr2Boxes[ Math.Max( OldValue - 1, 0 ) ];
                     for ( i = OldValue; i < NewValue; i ++ )
                     {
                         btnArr2BoxesEQ[ i ].Enabled = true;
