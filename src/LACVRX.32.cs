@@ -28,6 +28,7 @@ namespace ZALROTO
 				{
 					lblFrPnt.Enabled = true;
 					lblRrPnt.Enabled = true;
+					cbFrontPoint.Enabled = true;
 					cbRearPoint.Enabled = true;
 				}
 				// The dual-point flag goes to array 1 when it is drawn, otherwise to array 2.
