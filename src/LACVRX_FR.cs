@@ -374,7 +374,7 @@ namespace ZALROTO
             // draw selected position
             if (bArr1Sel | bArr2Sel) {
                 GL.glColor3f(0f, 0f, 0f);
-                DrawCircle(mXb - XGrmin, mYb - YGrmin, 1);
+                DrawCircle(mXb - a, mYb - b, 1);
             }
 
             if (!rbCoords.Checked) {
