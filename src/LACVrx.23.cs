@@ -94,8 +94,8 @@ namespace ZALROTO
                 }
                 if (bArr2Flown)
                 {
-                    X0 = Arr1TopX;
-                    Y0 = Arr1TopY;
+                    X0 = Arr2TopX;
+                    Y0 = Arr2TopY;
                     dAng = Arr2TopX; // dAng used as temp
                     r = Arr2TopY;
                 }
