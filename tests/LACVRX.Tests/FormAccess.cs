@@ -84,6 +84,29 @@ namespace LACVRX.Tests
 			form.Raise(handler, tb);
 		}
 
+		// Runs act and closes the message box it opens, as the user's OK or Cancel; returns its title.
+		public static string Dismissed(Action act)
+		{
+			string title = null;
+			using (var tm = new System.Windows.Forms.Timer { Interval = 100 })
+			{
+				tm.Tick += (o, e) =>
+				{
+					foreach (Form f in Application.OpenForms)
+						if (f.GetType().Name == "MessageBoxForm")
+						{
+							title = f.Text;
+							tm.Stop();
+							f.Close();
+							return;
+						}
+				};
+				tm.Start();
+				act();
+			}
+			return title;
+		}
+
 		// Closes without the save prompt, whose message box would stop the run.
 		public static void CloseUnchanged(ZALROTO.LACVRX form)
 		{

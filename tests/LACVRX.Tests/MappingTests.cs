@@ -224,6 +224,14 @@ namespace LACVRX.Tests
 				Assert.Equal("60", f.Get<TextBox>("tbDistFrPl1").Text);
 				Assert.True(f.Get<bool[]>("bSPLDataGood")[0]);
 				Assert.NotEqual(-1, f.Get<int[]>("nAngS")[0]);
+
+				// Nearer the room's origin than any plane end, the nearest drawn plane is copied.
+				Mouse(f, "panelRoom_MouseDown", MouseButtons.Right, Pix(f, 2, 1));
+				f.Get<ContextMenuStrip>("contMenuPlanes").Close();
+				f.Raise("addPlaneToolStripMenuItem_Click", null);
+				Idle(f, "bgWorkerSPL");
+				Assert.Equal(pc[1, 1] - pc[1, 0], pc[2, 1] - pc[2, 0], 3);
+				Assert.Equal(pc[1, 3] - pc[1, 2], pc[2, 3] - pc[2, 2], 3);
 				CloseUnchanged(f);
 			}
 		}
@@ -249,6 +257,11 @@ namespace LACVRX.Tests
 				Assert.Equal(80 * Math.Cos(a), pc[0, 1], 3);
 				Assert.Equal(80 * Math.Sin(a), pc[0, 3], 3);
 				Assert.NotEqual(start, Column(f.Get<float[][,]>("SPLpl0")[0], 16));
+
+				// An angle that is no number stops the edit of its distance with a message.
+				f.Get<TextBox>("tbHeightRrPl1").Text = "x";
+				Dismissed(() => Enter(f, "tbDistRrPl1", "70", "tbDist_Leave"));
+				Assert.Equal(80 * Math.Cos(a), pc[0, 1], 3);
 
 				f.Get<RadioButton>("rbCoords").Checked = true;
 				Assert.Equal("78.9", f.Get<TextBox>("tbDistRrPl1").Text);

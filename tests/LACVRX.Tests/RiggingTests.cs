@@ -42,29 +42,6 @@ namespace LACVRX.Tests
 			return form.Get<Label>(name).Text;
 		}
 
-		// Runs act and closes the message box it opens, as the user's OK or Cancel; returns its title.
-		static string Dismissed(Action act)
-		{
-			string title = null;
-			using (var tm = new Timer { Interval = 100 })
-			{
-				tm.Tick += (o, e) =>
-				{
-					foreach (Form f in Application.OpenForms)
-						if (f.GetType().Name == "MessageBoxForm")
-						{
-							title = f.Text;
-							tm.Stop();
-							f.Close();
-							return;
-						}
-				};
-				tm.Start();
-				act();
-			}
-			return title;
-		}
-
 		static float Spec(ZALROTO.LACVRX form, string name)
 		{
 			return Convert.ToSingle(form.Get<object>("data").Get<object>(name));
@@ -221,6 +198,16 @@ namespace LACVRX.Tests
 			form.Call("Arr1Ground_MouseClick", form.Get<Control>("Arr1GroundC"), left);
 			Assert.Equal("932LAP", form.Get<ComboBox>("cbArr1Box1C").SelectedItem);
 			Assert.Equal("932LAP", form.Get<ComboBox>("cbArr1Box2C").SelectedItem);
+
+			// Two subwoofers stand at one angle, so each has its centre of gravity at the same place
+			// in its cabinet.
+			Type(form, "tbArr1SubNumC", "2");
+			var cgX = form.Get<float[]>("XgravityX1");
+			var cgY = form.Get<float[]>("XgravityY1");
+			var corner = form.Get<System.Drawing.PointF[,]>("BoxesCoords1");
+			int s = form.Get<int>("nArr1BoxNumGr");
+			Assert.Equal(cgX[s] - corner[s, 0].X, cgX[s + 1] - corner[s + 1, 0].X, 4);
+			Assert.Equal(cgY[s] - corner[s, 0].Y, cgY[s + 1] - corner[s + 1, 0].Y, 4);
 			Finish(form);
 		}
 
