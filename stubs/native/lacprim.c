@@ -1,6 +1,6 @@
 /*
  * Stands in for LACprimC.dll, the native acoustic engine the program loads at run time
- * (DllLoad, GetExportedFuncs; delegates in LACVRX.34.cs).
+ * (DllLoad, GetExportedFuncs; delegates in LACVRX.LoadAndEngineCalls.cs).
  * Each box is a set of point sources at the positions from SetCompPositions; a source gives
  * a level falling 20log10(r) from REF_DB at 1 m, plus its box's EQ gain minus its attenuation,
  * plus its throw mode's level (LT +3, MT 0, ST -3 dB, as the mode buttons are labelled), and
