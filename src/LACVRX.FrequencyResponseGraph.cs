@@ -231,9 +231,9 @@ namespace ZALROTO
                                     if (i1 > 0)
                                     {
                                         //try to draw previous segment
-                                        PointF point_1 = new PointF(CoefX * (float)Math.Log10((double)(Frequency[i1 - 1] / 20.0)),
+                                        PointF point_1 = new PointF(CoefX * (float)Math.Log10(Frequency[i1 - 1] / 20.0),
                                                                     (PmaxFR - LevFR[i, i1 - 1]) * num1);
-                                        PointF point_2 = new PointF(CoefX * (float)Math.Log10((double)(Frequency[i1] / 20.0)),
+                                        PointF point_2 = new PointF(CoefX * (float)Math.Log10(Frequency[i1] / 20.0),
                                                                     (PmaxFR - LevFR[i, i1]) * num1);
                                         LineSLineS(point_1,
                                                    point_2,
@@ -246,14 +246,14 @@ namespace ZALROTO
                                     }
                                     else
                                     {
-                                        pointFArray[0].X = CoefX * (float)Math.Log10((double)(Frequency[i1] / 20.0));
+                                        pointFArray[0].X = CoefX * (float)Math.Log10(Frequency[i1] / 20.0);
                                         pointFArray[0].Y = (PmaxFR - LevFR[i, i1]) * num1;
                                         j = 1;
                                     }
                                 }
                                 else                       //not first
                                 {
-                                    pointFArray[j].X = CoefX * (float)Math.Log10((double)(Frequency[i1] / 20.0));
+                                    pointFArray[j].X = CoefX * (float)Math.Log10(Frequency[i1] / 20.0);
                                     pointFArray[j].Y = (PmaxFR - LevFR[i, i1]) * num1;
                                     j++;
                                 }
@@ -264,7 +264,7 @@ namespace ZALROTO
                                 {
                                     //try to draw next segment
                                     PointF point_1=pointFArray[j - 1];
-                                    PointF point_2 = new PointF(CoefX * (float)Math.Log10((double)(Frequency[i1] / 20.0)),
+                                    PointF point_2 = new PointF(CoefX * (float)Math.Log10(Frequency[i1] / 20.0),
                                                                 (PmaxFR - LevFR[i, i1]) * num1);
 
                                     LineSLineS(point_1, point_2, point1, point2, out x, out y);
@@ -299,8 +299,8 @@ namespace ZALROTO
                 }
             }
             gr.SmoothingMode = smoothingMode;
-            pointFArray = (PointF[])null;
-            pnts = (PointF[])null;
+            pointFArray = null;
+            pnts = null;
         }
 
         /// <summary>
@@ -317,13 +317,13 @@ namespace ZALROTO
             {
                 for (int index1 = 1; index1 < 4; index1++)
                 {
-                    float y = num1 * (float)index1;
+                    float y = num1 * index1;
                     gr.DrawLine(pen, 0.0f, y, Xw, y);
                 }
                 for (int index1 = 1; index1 < 9; index1++)
                 {
                     float num3 = numArray1[index1] * num2;
-                    float x = (float)(CoefX * Math.Log10((double)(num3 / 20.0)));
+                    float x = (float)(CoefX * Math.Log10(num3 / 20.0));
                     gr.DrawLine(pen, x, 0.0f, x, Yh);
                 }
                 float num4 = num2 * 10f;
@@ -332,7 +332,7 @@ namespace ZALROTO
                     for (int index1 = 0; index1 < 9; index1++)
                     {
                         float num3 = numArray1[index1] * num4;
-                        float x = (float)(CoefX * Math.Log10((double)(num3 / 20.0)));
+                        float x = (float)(CoefX * Math.Log10(num3 / 20.0));
                         gr.DrawLine(pen, x, 0.0f, x, Yh);
                     }
                     num4 *= 10f;
@@ -368,7 +368,7 @@ namespace ZALROTO
                     {
                         // Here x is scaled against Fmin, while the grid and marker use 20 Hz. The
                         // curve lines up with the grid only while Fmin is 20.
-                        points[i1].X = (float)(CoefX * Math.Log10((double)(Frequency[i1] / Fmin)));
+                        points[i1].X = (float)(CoefX * Math.Log10(Frequency[i1] / Fmin));
                         points[i1].Y = (PmaxFR - LevFR[i, i1]) * num1;
                     }
                     // 27 knots with three points between each pair gives 26*4+1 = 105 points. Each
@@ -440,10 +440,10 @@ namespace ZALROTO
                 }
             }
             gr.SmoothingMode = smoothingMode;
-            points = (PointF[])null;
+            points = null;
             if (bShowMarker && bFR[NumCurve])
             {
-                float num5 = (float)(CoefX * Math.Log10((double)(Fmark / 20.0)));
+                float num5 = (float)(CoefX * Math.Log10(Fmark / 20.0));
                 using (Pen pen = new Pen(clrFR[NumCurve]))
                 {
                     gr.DrawLine(pen, new PointF(num5, 0.0f), new PointF(num5, panFR.Height));
@@ -499,7 +499,7 @@ namespace ZALROTO
                     CoefX = (float)(panFR.Width / Math.Log10(1000.0));
                     for (int i = 0; i < 10; i++)
                     {
-                        float num2 = panFR.Location.X + (float)(CoefX * Math.Log10((double)(nMF[i] / Fmin)));
+                        float num2 = panFR.Location.X + (float)(CoefX * Math.Log10(nMF[i] / Fmin));
                         gr.DrawString(strMF[i], font, Brushes.Black, num2, num1, format);
                     }
                 }
@@ -706,53 +706,53 @@ namespace ZALROTO
             this.CalcScale();
             if (this.nUnits == 1)
             {
-                if ((double)this.RW > 1000.0)
+                if (this.RW > 1000.0)
                 {
                     this.nXst = 100;
                     this.nYst = 50;
                 }
-                else if ((double)this.RW > 500.0)
+                else if (this.RW > 500.0)
                 {
                     this.nXst = 50;
                     this.nYst = 25;
                 }
-                else if ((double)this.RW > 320.0)
+                else if (this.RW > 320.0)
                 {
                     this.nXst = 40;
                     this.nYst = 20;
                 }
-                else if ((double)this.RW > 80.0)
+                else if (this.RW > 80.0)
                 {
                     this.nXst = 20;
                     this.nYst = 10;
                 }
             }
-            else if ((double)this.RW > 1000.0)
+            else if (this.RW > 1000.0)
             {
                 this.nXst = 100;
                 this.nYst = 50;
             }
-            else if ((double)this.RW > 500.0)
+            else if (this.RW > 500.0)
             {
                 this.nXst = 50;
                 this.nYst = 25;
             }
-            else if ((double)this.RW > 320.0)
+            else if (this.RW > 320.0)
             {
                 this.nXst = 40;
                 this.nYst = 20;
             }
-            else if ((double)this.RW > 200.0)
+            else if (this.RW > 200.0)
             {
                 this.nXst = 20;
                 this.nYst = 10;
             }
-            else if ((double)this.RW > 50.0)
+            else if (this.RW > 50.0)
             {
                 this.nXst = 10;
                 this.nYst = 5;
             }
-            else if ((double)this.RW > 25.0)
+            else if (this.RW > 25.0)
             {
                 this.nXst = 4;
                 this.nYst = 2;

@@ -87,7 +87,7 @@ namespace ZALROTO
             }
             // Mouse angle in degrees from the ray origin pRst[nRayNum] to the cursor; DegRad
             // converts the Atan2 result from radians.
-            float SA = (float)(System.Math.Atan2((double)(mY - pRst[nRayNum].Y), (double)(mX - pRst[nRayNum].X)) / DegRad);
+            float SA = (float)(System.Math.Atan2(mY - pRst[nRayNum].Y, mX - pRst[nRayNum].X) / DegRad);
             if (j == 1)
             {
                 nLB = nArr1BoxNumGr - NN - 1;
@@ -751,7 +751,7 @@ namespace ZALROTO
             }
             for (int i = 0; i < 27; i++)
             {
-                X = (float)(CoefX * System.Math.Log10((double)(Frequency[i] / Fmin)));
+                X = (float)(CoefX * System.Math.Log10(Frequency[i] / Fmin));
                 if (X > Xmark)
                 {
                     // Picks whichever neighbouring bin is closer to Xmark.
