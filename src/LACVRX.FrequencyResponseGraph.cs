@@ -18,20 +18,20 @@ namespace ZALROTO
         /// </summary>
         private void SetBoxNum(int N, TextBox TB, bool bFlown, bool bPole)
         {
-            int num2;
+            int oldCount;
             if (N == 1)
             {
-                num2 = !bFlown ? this.nArr1BoxNumGr : this.nArr1BoxNum;
+                oldCount = !bFlown ? this.nArr1BoxNumGr : this.nArr1BoxNum;
             }
             else
             {
-                num2 = !bFlown ? this.nArr2BoxNumGr : this.nArr2BoxNum;
+                oldCount = !bFlown ? this.nArr2BoxNumGr : this.nArr2BoxNum;
             }
-            int num = 1;
-            int num3;
+            int minCount = 1;
+            int newCount;
             try
             {
-                num3 = int.Parse(TB.Text);
+                newCount = int.Parse(TB.Text);
             }
             catch (Exception exception)
             {
@@ -42,16 +42,16 @@ namespace ZALROTO
                 // count.
                 return;
             }
-            int num4 = (bFlown ? 7 : (bPole ? 2 : 4));
-            if (num3 < num || num3 > num4)
+            int maxCount = (bFlown ? 7 : (bPole ? 2 : 4));
+            if (newCount < minCount || newCount > maxCount)
             {
-                if (MessageBox.Show("You can only use 1 to " + num4.ToString() + " total boxes!", "WRONG NUMBER OF BOXES!", MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand) == DialogResult.Retry)
+                if (MessageBox.Show("You can only use 1 to " + maxCount.ToString() + " total boxes!", "WRONG NUMBER OF BOXES!", MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand) == DialogResult.Retry)
                 {
                     TB.Focus();
                     TB.SelectAll();
                     return;
                 }
-                TB.Text = num2.ToString();
+                TB.Text = oldCount.ToString();
             }
             // This is reached with either a valid entry or the restored stored value, so
             // ArrNumBoxChange never sees an out-of-range count.
@@ -138,25 +138,25 @@ namespace ZALROTO
                     // the frame. The bitmap's margin takes them in.
                     float xText = -height / 4f;
                     format.Alignment = StringAlignment.Far;
-                    bool flag = false;
+                    bool bAnyCurve = false;
                     int index = 0;
                     while (index <= 5)
                     {
                         if (bFR[index])
                         {
-                            flag = true;
+                            bAnyCurve = true;
                         }
                         checked { ++index; }
                     }
                     // Labels only when some probe curve is shown and PmaxFR is positive. They step
                     // down 10 dB per grid line, from PmaxFR to PmaxFR-40.
-                    if (flag && PmaxFR > 0.0)
+                    if (bAnyCurve && PmaxFR > 0.0)
                     {
                         float pmaxFr = PmaxFR;
                         for (index = 0; index <= 4; index = checked(index + 1))
                         {
-                            float num = index * panFR.Height / 4;
-                            graph.DrawString(pmaxFr + string.Empty, font, Brushes.Black, xText, num - height / 2f, format);
+                            float yLine = index * panFR.Height / 4;
+                            graph.DrawString(pmaxFr + string.Empty, font, Brushes.Black, xText, yLine - height / 2f, format);
                             pmaxFr -= 10f;
                         }
                     }
@@ -195,26 +195,26 @@ namespace ZALROTO
         /// </summary>
         private void DrawFRmf(Graphics gr)
         {
-            PointF[] pointFArray = new PointF[27];
+            PointF[] runPoints = new PointF[27];
             PointF[] pnts = null;
             // Yh/40 pixels per dB gives a 40 dB vertical span, which matches the four 10 dB label
             // steps below PmaxFR.
-            float num1 = Yh / 40f;
+            float pxPerDb = Yh / 40f;
             SmoothingMode smoothingMode = gr.SmoothingMode;
             gr.SmoothingMode = SmoothingMode.AntiAlias;
-            bool flag = true;
+            bool bOutside = true;
             int j = 0;
             double x;
             double y;
-            PointF point1 = new PointF(0, panFR.Height);
-            PointF point2 = new PointF(panFR.Width, panFR.Height);
-            // flag is true while not inside a visible run. It is set again per curve so that a run
-            // open at the end of one curve does not carry over into the next.
+            PointF edgeLeft = new PointF(0, panFR.Height);
+            PointF edgeRight = new PointF(panFR.Width, panFR.Height);
+            // bOutside is true while not inside a visible run. It is set again per curve so that a
+            // run open at the end of one curve does not carry over into the next.
             for (int i = 0; i < 6; i++)
             {
                 if (bFR[i])
                 {
-                    flag = true;
+                    bOutside = true;
                     using (Pen pen = new Pen(clrFR[i]))
                     {
                         pen.Width = 2.0f;
@@ -222,9 +222,9 @@ namespace ZALROTO
                         {
                             if (LevFR[i, i1] >= PminFR)    //yes
                             {
-                                if (flag)                 //first
+                                if (bOutside)                 //first
                                 {
-                                    flag = false;
+                                    bOutside = false;
                                     // The run starts after a hidden point, so it begins at the
                                     // crossing with the bottom edge instead of at the point
                                     // itself.
@@ -232,44 +232,44 @@ namespace ZALROTO
                                     {
                                         //try to draw previous segment
                                         PointF point_1 = new PointF(CoefX * (float)Math.Log10(Frequency[i1 - 1] / 20.0),
-                                                                    (PmaxFR - LevFR[i, i1 - 1]) * num1);
+                                                                    (PmaxFR - LevFR[i, i1 - 1]) * pxPerDb);
                                         PointF point_2 = new PointF(CoefX * (float)Math.Log10(Frequency[i1] / 20.0),
-                                                                    (PmaxFR - LevFR[i, i1]) * num1);
+                                                                    (PmaxFR - LevFR[i, i1]) * pxPerDb);
                                         LineSLineS(point_1,
                                                    point_2,
-                                                   point1, point2,
+                                                   edgeLeft, edgeRight,
                                                    out x, out y);
-                                        pointFArray[0].X = point_1.X + (float)(x * (point_2.X - point_1.X));
-                                        pointFArray[0].Y = point_1.Y + (float)(x * (point_2.Y - point_1.Y));
-                                        pointFArray[1] = point_2;
+                                        runPoints[0].X = point_1.X + (float)(x * (point_2.X - point_1.X));
+                                        runPoints[0].Y = point_1.Y + (float)(x * (point_2.Y - point_1.Y));
+                                        runPoints[1] = point_2;
                                         j = 2;
                                     }
                                     else
                                     {
-                                        pointFArray[0].X = CoefX * (float)Math.Log10(Frequency[i1] / 20.0);
-                                        pointFArray[0].Y = (PmaxFR - LevFR[i, i1]) * num1;
+                                        runPoints[0].X = CoefX * (float)Math.Log10(Frequency[i1] / 20.0);
+                                        runPoints[0].Y = (PmaxFR - LevFR[i, i1]) * pxPerDb;
                                         j = 1;
                                     }
                                 }
                                 else                       //not first
                                 {
-                                    pointFArray[j].X = CoefX * (float)Math.Log10(Frequency[i1] / 20.0);
-                                    pointFArray[j].Y = (PmaxFR - LevFR[i, i1]) * num1;
+                                    runPoints[j].X = CoefX * (float)Math.Log10(Frequency[i1] / 20.0);
+                                    runPoints[j].Y = (PmaxFR - LevFR[i, i1]) * pxPerDb;
                                     j++;
                                 }
                             }
                             else                     //no
                             {
-                                if (!flag)             //not first
+                                if (!bOutside)             //not first
                                 {
                                     //try to draw next segment
-                                    PointF point_1=pointFArray[j - 1];
+                                    PointF point_1=runPoints[j - 1];
                                     PointF point_2 = new PointF(CoefX * (float)Math.Log10(Frequency[i1] / 20.0),
-                                                                (PmaxFR - LevFR[i, i1]) * num1);
+                                                                (PmaxFR - LevFR[i, i1]) * pxPerDb);
 
-                                    LineSLineS(point_1, point_2, point1, point2, out x, out y);
-                                    pointFArray[j].X = point_1.X + (float)(x * (point_2.X - point_1.X));
-                                    pointFArray[j].Y = point_1.Y + (float)(x * (point_2.Y - point_1.Y));
+                                    LineSLineS(point_1, point_2, edgeLeft, edgeRight, out x, out y);
+                                    runPoints[j].X = point_1.X + (float)(x * (point_2.X - point_1.X));
+                                    runPoints[j].Y = point_1.Y + (float)(x * (point_2.Y - point_1.Y));
 
                                     //draw points upto this point
                                     j++;
@@ -279,27 +279,27 @@ namespace ZALROTO
                                     {
                                         pnts = new PointF[j];
                                         for (int index = 0; index <= j - 1; index = checked(index + 1))
-                                            pnts[index] = pointFArray[index];
+                                            pnts[index] = runPoints[index];
                                         gr.DrawLines(pen, pnts);
                                     }
-                                    flag = true;
+                                    bOutside = true;
                                 }
                             }
                         }
                         // A run still open after the last frequency is drawn here, since only a
                         // hidden point closes a run inside the loop.
-                        if (!flag && j > 1)
+                        if (!bOutside && j > 1)
                         {
                             pnts = new PointF[j];
                             for (int index = 0; index <= j - 1; index = checked(index + 1))
-                                pnts[index] = pointFArray[index];
+                                pnts[index] = runPoints[index];
                             gr.DrawLines(pen, pnts);
                         }
                     }
                 }
             }
             gr.SmoothingMode = smoothingMode;
-            pointFArray = null;
+            runPoints = null;
             pnts = null;
         }
 
@@ -310,32 +310,32 @@ namespace ZALROTO
         /// </summary>
         private void DrawGridFR(Graphics gr)
         {
-            int[] numArray1 = new int[9] { 20, 30, 40, 50, 60, 70, 80, 90, 100 };
-            float num1 = Yh / 4f;
-            float num2 = 1.0f;
+            int[] gridFreqs = new int[9] { 20, 30, 40, 50, 60, 70, 80, 90, 100 };
+            float rowHeight = Yh / 4f;
+            float decade1 = 1.0f;
             using (Pen pen = new Pen(Color.LightGray))
             {
-                for (int index1 = 1; index1 < 4; index1++)
+                for (int i = 1; i < 4; i++)
                 {
-                    float y = num1 * index1;
+                    float y = rowHeight * i;
                     gr.DrawLine(pen, 0.0f, y, Xw, y);
                 }
-                for (int index1 = 1; index1 < 9; index1++)
+                for (int i = 1; i < 9; i++)
                 {
-                    float num3 = numArray1[index1] * num2;
-                    float x = (float)(CoefX * Math.Log10(num3 / 20.0));
+                    float freq = gridFreqs[i] * decade1;
+                    float x = (float)(CoefX * Math.Log10(freq / 20.0));
                     gr.DrawLine(pen, x, 0.0f, x, Yh);
                 }
-                float num4 = num2 * 10f;
-                for (int index2 = 1; index2 < 3; index2++)
+                float decade = decade1 * 10f;
+                for (int k = 1; k < 3; k++)
                 {
-                    for (int index1 = 0; index1 < 9; index1++)
+                    for (int i = 0; i < 9; i++)
                     {
-                        float num3 = numArray1[index1] * num4;
-                        float x = (float)(CoefX * Math.Log10(num3 / 20.0));
+                        float freq = gridFreqs[i] * decade;
+                        float x = (float)(CoefX * Math.Log10(freq / 20.0));
                         gr.DrawLine(pen, x, 0.0f, x, Yh);
                     }
-                    num4 *= 10f;
+                    decade *= 10f;
                 }
             }
         }
@@ -343,14 +343,14 @@ namespace ZALROTO
         private void DrawFR(Graphics gr)
         {
             PointF[] points = new PointF[27];
-            float num1 = Yh / 40f;
+            float pxPerDb = Yh / 40f;
             SmoothingMode smoothingMode = gr.SmoothingMode;
             gr.SmoothingMode = SmoothingMode.AntiAlias;
-            bool res = false;
+            bool bAnyCurve = false;
             for (int i = 0; i <= 5; i++)
                 if (bFR[i])
-                    res = true;
-            if (!res)
+                    bAnyCurve = true;
+            if (!bAnyCurve)
             {
                 using (Font font = new Font("Arial", nMessFR, FontStyle.Italic))
                 {
@@ -369,17 +369,15 @@ namespace ZALROTO
                         // Here x is scaled against Fmin, while the grid and marker use 20 Hz. The
                         // curve lines up with the grid only while Fmin is 20.
                         points[i1].X = (float)(CoefX * Math.Log10(Frequency[i1] / Fmin));
-                        points[i1].Y = (PmaxFR - LevFR[i, i1]) * num1;
+                        points[i1].Y = (PmaxFR - LevFR[i, i1]) * pxPerDb;
                     }
                     // 27 knots with three points between each pair gives 26*4+1 = 105 points. Each
                     // knot sits at index i*4.
-                    PointF[] pointFArray = new PointF[105];
+                    PointF[] curve = new PointF[105];
                     for (int i1 = 0; i1 < 27; i1++)
-                        pointFArray[i1 * 4] = points[i1];
-                    float[] x = new float[27];
-                    float[] y1 = new float[27];
-                    double[] num2 = new double[27];
-                    double[] num3 = new double[27];
+                        curve[i1 * 4] = points[i1];
+                    float[] knotX = new float[27];
+                    float[] knotY = new float[27];
                     // The in-between points follow the spline in this branch. Otherwise they are
                     // placed on straight lines between the knots.
                     if (bUseParamEQ)
@@ -387,55 +385,50 @@ namespace ZALROTO
                         int index;
                         for (index = 0; index <= 26; index = checked(index + 1))
                         {
-                            x[index] = points[index].X;
-                            y1[index] = points[index].Y;
+                            knotX[index] = points[index].X;
+                            knotY[index] = points[index].Y;
                         }
                         float[] yd0 = new float[27];
                         float[] yd1 = new float[27];
                         float[] yd2 = new float[27];
                         float[] yd3 = new float[27];
-                        csplin(27, x, y1, yd0, yd1, yd2, yd3);
+                        csplin(27, knotX, knotY, yd0, yd1, yd2, yd3);
                         for (index = 0; index <= 25; index = checked(index + 1))
                         {
-                            float num4 = points[index].X;
-                            float num5 = points[index + 1].X;
+                            float xLeft = points[index].X;
+                            float xRight = points[index + 1].X;
                             // Each span is split into quarters. The cubic is evaluated at offsets
                             // of 1/4, 2/4 and 3/4 of the span width from the left knot.
-                            float num6 = (num5 - num4) / 4f;
-                            float num7 = num4 + num6;
-                            float num8 = num7 - num4;
-                            pointFArray[index * 4 + 1].X = num7;
-                            pointFArray[index * 4 + 1].Y = (float)(yd0[index] + (double)num8 * (yd1[index] + (double)num8 * (yd2[index] / 2.0 + (double)num8 * (yd3[index] / 6.0))));
-                            float num9 = num4 + num6 * 2f;
-                            pointFArray[index * 4 + 2].X = num9;
-                            float num10 = num9 - num4;
-                            pointFArray[index * 4 + 2].Y = (float)(yd0[index] + (double)num10 * (yd1[index] + (double)num10 * (yd2[index] / 2.0 + (double)num10 * (yd3[index] / 6.0))));
-                            float num11 = num4 + num6 * 3f;
-                            pointFArray[index * 4 + 3].X = num11;
-                            float num12 = num11 - num4;
-                            pointFArray[index * 4 + 3].Y = (float)(yd0[index] + (double)num12 * (yd1[index] + (double)num12 * (yd2[index] / 2.0 + (double)num12 * (yd3[index] / 6.0))));
+                            float quarter = (xRight - xLeft) / 4f;
+                            float x1 = xLeft + quarter;
+                            float t1 = x1 - xLeft;
+                            curve[index * 4 + 1].X = x1;
+                            curve[index * 4 + 1].Y = (float)(yd0[index] + (double)t1 * (yd1[index] + (double)t1 * (yd2[index] / 2.0 + (double)t1 * (yd3[index] / 6.0))));
+                            float x2 = xLeft + quarter * 2f;
+                            curve[index * 4 + 2].X = x2;
+                            float t2 = x2 - xLeft;
+                            curve[index * 4 + 2].Y = (float)(yd0[index] + (double)t2 * (yd1[index] + (double)t2 * (yd2[index] / 2.0 + (double)t2 * (yd3[index] / 6.0))));
+                            float x3 = xLeft + quarter * 3f;
+                            curve[index * 4 + 3].X = x3;
+                            float t3 = x3 - xLeft;
+                            curve[index * 4 + 3].Y = (float)(yd0[index] + (double)t3 * (yd1[index] + (double)t3 * (yd2[index] / 2.0 + (double)t3 * (yd3[index] / 6.0))));
                         }
                     }
                     else
                     {
-                        for (int index = 0; index <= 26; index = checked(index + 1))
-                        {
-                            num2[index] = points[index].X;
-                            num3[index] = points[index].Y;
-                        }
                         for (int index = 0; index <= 25; index = checked(index + 1))
                         {
                             for (int k = 1; k <= 3; k++)
                             {
-                                pointFArray[index * 4 + k].X = points[index].X + (points[index + 1].X - points[index].X) * k / 4f;
-                                pointFArray[index * 4 + k].Y = points[index].Y + (points[index + 1].Y - points[index].Y) * k / 4f;
+                                curve[index * 4 + k].X = points[index].X + (points[index + 1].X - points[index].X) * k / 4f;
+                                curve[index * 4 + k].Y = points[index].Y + (points[index + 1].Y - points[index].Y) * k / 4f;
                             }
                         }
                     }
                     using (Pen pen = new Pen(clrFR[i]))
                     {
                         pen.Width = 2f;
-                        gr.DrawLines(pen, pointFArray);
+                        gr.DrawLines(pen, curve);
                     }
                 }
             }
@@ -443,14 +436,14 @@ namespace ZALROTO
             points = null;
             if (bShowMarker && bFR[NumCurve])
             {
-                float num5 = (float)(CoefX * Math.Log10(Fmark / 20.0));
+                float xMark = (float)(CoefX * Math.Log10(Fmark / 20.0));
                 using (Pen pen = new Pen(clrFR[NumCurve]))
                 {
-                    gr.DrawLine(pen, new PointF(num5, 0.0f), new PointF(num5, panFR.Height));
+                    gr.DrawLine(pen, new PointF(xMark, 0.0f), new PointF(xMark, panFR.Height));
                     // Nmark and NumCurve must index a valid level in LevFR, so that the horizontal
                     // marker line and the "P =" readout match the vertical line at Fmark.
-                    float num6 = (PmaxFR - LevFR[NumCurve, Nmark]) * num1;
-                    gr.DrawLine(pen, new PointF(0.0f, num6), new PointF(panFR.Width, num6));
+                    float yMark = (PmaxFR - LevFR[NumCurve, Nmark]) * pxPerDb;
+                    gr.DrawLine(pen, new PointF(0.0f, yMark), new PointF(panFR.Width, yMark));
                 }
                 using (Font font = new Font("Arial", nFRsize))
                 {
@@ -495,12 +488,12 @@ namespace ZALROTO
                         }
                     }
                     format.Alignment = StringAlignment.Center;
-                    float num1 = panFR.Location.Y + panFR.Height;
+                    float yText = panFR.Location.Y + panFR.Height;
                     CoefX = (float)(panFR.Width / Math.Log10(1000.0));
                     for (int i = 0; i < 10; i++)
                     {
-                        float num2 = panFR.Location.X + (float)(CoefX * Math.Log10(nMF[i] / Fmin));
-                        gr.DrawString(strMF[i], font, Brushes.Black, num2, num1, format);
+                        float xText = panFR.Location.X + (float)(CoefX * Math.Log10(nMF[i] / Fmin));
+                        gr.DrawString(strMF[i], font, Brushes.Black, xText, yText, format);
                     }
                 }
             }
@@ -537,99 +530,99 @@ namespace ZALROTO
             }
             else
             {
-                // index1 is the last knot index. The loops below build and solve a tridiagonal
+                // last is the last knot index. The loops below build and solve a tridiagonal
                 // system for the knot slopes. The n==1 and n==2 branches avoid reading x[2], which
                 // a shorter input lacks.
-                int index1 = checked(n - 1);
-                float num1 = x[1] - x[0];
-                float num2 = x[2] - x[1];
-                float num3 = num1 + num2;
-                float num4 = (y[1] - y[0]) / num1;
-                float num5 = (y[2] - y[1]) / num2;
-                float num6 = (num1 + num3) / num3;
-                float num7 = (float)(-(double)num1 / num3);
-                float num8 = num6 * num4 + num7 * num5;
+                int last = checked(n - 1);
+                float h0 = x[1] - x[0];
+                float h1 = x[2] - x[1];
+                float h01 = h0 + h1;
+                float del0 = (y[1] - y[0]) / h0;
+                float del1 = (y[2] - y[1]) / h1;
+                float w0 = (h0 + h01) / h01;
+                float w1 = (float)(-(double)h0 / h01);
+                float dStart = w0 * del0 + w1 * del1;
                 // The end slope from the three-point formula is zeroed when its sign differs from
                 // the first secant, and capped at three times that secant when the first two
                 // secants change sign. This stops the curve from overshooting at the edge.
-                if (num8 * num4 <= 0.0f)
+                if (dStart * del0 <= 0.0f)
                 {
-                    num8 = 0.0f;
+                    dStart = 0.0f;
                 }
                 else
                 {
-                    if (num4 * num5 < 0.0f)
+                    if (del0 * del1 < 0.0f)
                     {
-                        float num9 = 3f * num4;
-                        if (Math.Abs(num8) > Math.Abs(num9))
-                            num8 = num9;
+                        float dMax = 3f * del0;
+                        if (Math.Abs(dStart) > Math.Abs(dMax))
+                            dStart = dMax;
                     }
                 }
-                float num10 = x[n - 2] - x[n - 3];
-                float num11 = x[n - 1] - x[n - 2];
-                float num12 = num10 + num11;
-                float num13 = (y[n - 2] - y[n - 3]) / num10;
-                float num14 = (y[n - 1] - y[n - 2]) / num11;
-                float num15 = (float)(-(double)num11 / num12);
-                float num16 = (num11 + num12) / num12;
-                float num17 = num15 * num13 + num16 * num14;
-                if (num17 * num14 <= 0.0f)
+                float hm = x[n - 2] - x[n - 3];
+                float hn = x[n - 1] - x[n - 2];
+                float hmn = hm + hn;
+                float delm = (y[n - 2] - y[n - 3]) / hm;
+                float deln = (y[n - 1] - y[n - 2]) / hn;
+                float wm = (float)(-(double)hn / hmn);
+                float wn = (hn + hmn) / hmn;
+                float dEnd = wm * delm + wn * deln;
+                if (dEnd * deln <= 0.0f)
                 {
-                    num17 = 0.0f;
+                    dEnd = 0.0f;
                 }
                 else
                 {
-                    if (num13 * num14 < 0.0f)
+                    if (delm * deln < 0.0f)
                     {
-                        float num9 = 3f * num14;
-                        if (Math.Abs(num17) > Math.Abs(num9))
-                            num17 = num9;
+                        float dMax = 3f * deln;
+                        if (Math.Abs(dEnd) > Math.Abs(dMax))
+                            dEnd = dMax;
                     }
                 }
                 // yd0 and yd2 are used here as scratch space, the sub-diagonal weights and the
                 // right-hand sides of the tridiagonal system. Both are overwritten with their real
                 // meaning further down.
                 yd0[0] = 1f;
-                yd2[0] = 2f * num8;
-                for (int index2 = 1; index2 <= index1 - 1; index2 = checked(index2 + 1))
+                yd2[0] = 2f * dStart;
+                for (int i = 1; i <= last - 1; i = checked(i + 1))
                 {
-                    float num18 = x[index2] - x[checked(index2 - 1)];
-                    float num19 = x[checked(index2 + 1)] - x[index2];
-                    float num20 = (y[index2] - y[checked(index2 - 1)]) / num18;
-                    float num21 = (y[checked(index2 + 1)] - y[index2]) / num19;
-                    float num22 = num19 / (num18 + num19);
-                    yd0[index2] = num22;
-                    yd2[index2] = (float)(3.0 * (num22 * num20 + (1.0 - num22) * num21));
+                    float hL = x[i] - x[checked(i - 1)];
+                    float hR = x[checked(i + 1)] - x[i];
+                    float delL = (y[i] - y[checked(i - 1)]) / hL;
+                    float delR = (y[checked(i + 1)] - y[i]) / hR;
+                    float w = hR / (hL + hR);
+                    yd0[i] = w;
+                    yd2[i] = (float)(3.0 * (w * delL + (1.0 - w) * delR));
                 }
-                yd0[index1] = 0.0f;
-                yd2[index1] = 2f * num17;
+                yd0[last] = 0.0f;
+                yd2[last] = 2f * dEnd;
                 // Forward elimination with yd3 holding the modified super-diagonal and yd1 the
                 // partial solution. The back substitution in the loop that follows turns yd1 into
                 // the knot slopes.
-                float num23 = 2f;
-                yd1[0] = yd2[0] / num23;
-                for (int index2 = 1; index2 <= index1; index2 = checked(index2 + 1))
+                float pivot = 2f;
+                yd1[0] = yd2[0] / pivot;
+                for (int i = 1; i <= last; i = checked(i + 1))
                 {
-                    yd3[index2] = (1f - yd0[checked(index2 - 1)]) / num23;
-                    num23 = (float)(2.0 - yd0[index2] * (double)yd3[index2]);
-                    yd1[index2] = (float)((yd2[index2] - yd0[index2] * (double)yd1[checked(index2 - 1)]) / num23);
+                    yd3[i] = (1f - yd0[checked(i - 1)]) / pivot;
+                    pivot = (float)(2.0 - yd0[i] * (double)yd3[i]);
+                    yd1[i] = (float)((yd2[i] - yd0[i] * (double)yd1[checked(i - 1)]) / pivot);
                 }
-                for (int index2 = index1 - 1; index2 >= 0; index2 = checked(index2 + -1))
-                    yd1[index2] -= yd3[index2 + 1] * yd1[index2 + 1];
-                for (int index2 = 0; index2 <= index1; index2 = checked(index2 + 1))
-                    yd0[index2] = y[index2];
-                for (int index2 = 0; index2 <= index1 - 1; index2 = checked(index2 + 1))
+                for (int i = last - 1; i >= 0; i = checked(i + -1))
+                    yd1[i] -= yd3[i + 1] * yd1[i + 1];
+                for (int i = 0; i <= last; i = checked(i + 1))
+                    yd0[i] = y[i];
+                for (int i = 0; i <= last - 1; i = checked(i + 1))
                 {
-                    float num18 = x[index2 + 1] - x[index2];
-                    float num19 = (y[index2 + 1] - y[index2]) / num18;
-                    float num20 = yd1[index2] + yd1[index2 + 1] - 2f * num19;
-                    yd2[index2] = (float)(2.0 * (num19 - yd1[index2] - num20) / num18);
-                    yd3[index2] = (float)(num20 / num18 * (6.0 / num18));
+                    float h = x[i + 1] - x[i];
+                    float del = (y[i + 1] - y[i]) / h;
+                    float c = yd1[i] + yd1[i + 1] - 2f * del;
+                    yd2[i] = (float)(2.0 * (del - yd1[i] - c) / h);
+                    yd3[i] = (float)(c / h * (6.0 / h));
                 }
                 // The last knot has no span to its right, so its second derivative is extrapolated
                 // from the last span and its third derivative is copied.
-                yd2[index1] = yd2[index1 - 1] + (x[index1] - x[index1 - 1]) * yd3[checked(index1 - 1)];
-                yd3[index1] = yd3[index1 - 1];
+                yd2[last] = yd2[last - 1] + (x[last] - x[last - 1]) * yd3[checked(last - 1)];
+                yd3[last] = yd3[last - 1];
             }
         }
 
@@ -638,14 +631,14 @@ namespace ZALROTO
             try
             {
                 Graphics gr = e.Graphics;
-                float num1 = RW;
-                float num2 = RH;
-                float num3 = XGrmin;
-                float num4 = YGrmin;
+                float RWO = RW;
+                float RHO = RH;
+                float XGrminO = XGrmin;
+                float YGrminO = YGrmin;
                 // The labels depend on the step sizes and the scale that CalcAutoSize sets, so it
                 // runs before any drawing.
                 CalcAutoSize();
-                if (num1 != RW || num2 != RH || num3 != XGrmin || num4 != YGrmin)
+                if (RWO != RW || RHO != RH || XGrminO != XGrmin || YGrminO != YGrmin)
                 {
                     // While a left-drag changes the room scale, the short pause slows the
                     // repaints.
@@ -653,31 +646,31 @@ namespace ZALROTO
                         Thread.Sleep(200);
                 }
                 StringFormat stringFormat = new StringFormat();
-                float num5 = panelText.Height - panelRoom.Height - panelRoom.Location.Y + 2;
+                float yBottom = panelText.Height - panelRoom.Height - panelRoom.Location.Y + 2;
                 float x = panelRoom.Location.X;
                 using (Font font = new Font("Arial", nFRsize))
                 {
                     float height = font.GetHeight(gr);
-                    float num6 = num5 + height / 2f;
-                    float num7 = x - height / 4f;
+                    float yOffset = yBottom + height / 2f;
+                    float xText = x - height / 4f;
                     stringFormat.Alignment = StringAlignment.Far;
                     int index;
-                    float num8;
+                    float yPix;
                     // The step in room units is turned to pixels by YintGrid, and labels continue
                     // while they fit within the room panel's height. A zero step or grid interval
                     // never ends the loop.
                     for (index = 0; nYst * index * YintGrid <= panelRoom.Height; index = checked(index + 1))
                     {
-                        num8 = nYst * index * YintGrid;
-                        gr.DrawString((nYst * index + YGrmin).ToString(), font, Brushes.Black, num7, panelText.Height - num8 - num6, stringFormat);
+                        yPix = nYst * index * YintGrid;
+                        gr.DrawString((nYst * index + YGrmin).ToString(), font, Brushes.Black, xText, panelText.Height - yPix - yOffset, stringFormat);
                     }
-                    num8 = panelRoom.Height + panelRoom.Location.Y;
+                    yPix = panelRoom.Height + panelRoom.Location.Y;
                     stringFormat.Alignment = StringAlignment.Center;
-                    num7 = panelRoom.Location.X;
+                    xText = panelRoom.Location.X;
                     for (index = 0; nXst * index * XintGrid <= panelRoom.Width; index = checked(index + 1))
                     {
-                        float num9 = nXst * index * XintGrid;
-                        gr.DrawString((nXst * index + XGrmin).ToString(), font, Brushes.Black, num9 + num7, num8, stringFormat);
+                        float xPix = nXst * index * XintGrid;
+                        gr.DrawString((nXst * index + XGrmin).ToString(), font, Brushes.Black, xPix + xText, yPix, stringFormat);
                     }
                 }
                 panelRoom.Refresh();
