@@ -14,7 +14,7 @@ namespace ZALROTO {
             // Cleared here and set again just before BoxesInit, so every change handler triggered
             // by the text, index and check changes below sees recalculation as off.
             bRecalc = false;
-            int num;
+            int i;
             if (Narr == 1)
             {
                 Arr1FlownM.BackColor = System.Drawing.Color.Khaki;
@@ -27,10 +27,10 @@ namespace ZALROTO {
                 // into SpksFlown.
                 cbArr1Box1M.Items.Clear();
                 cbArr1Box1C.Items.Clear();
-                for (num = 0; num < SpksFlown.Length; num++)
+                for (i = 0; i < SpksFlown.Length; i++)
                 {
-                    cbArr1Box1M.Items.Add(SpksFlown[num]);
-                    cbArr1Box1C.Items.Add(SpksFlown[num]);
+                    cbArr1Box1M.Items.Add(SpksFlown[i]);
+                    cbArr1Box1C.Items.Add(SpksFlown[i]);
                 }
                 PanArr1GrM.Visible = false;
                 PanArr1GrC.Visible = false;
@@ -104,10 +104,10 @@ namespace ZALROTO {
                 bArr2Flown = true;
                 cbArr2Box1M.Items.Clear();
                 cbArr2Box1C.Items.Clear();
-                for (num = 0; num < SpksFlown.Length; num++)
+                for (i = 0; i < SpksFlown.Length; i++)
                 {
-                    cbArr2Box1M.Items.Add(SpksFlown[num]);
-                    cbArr2Box1C.Items.Add(SpksFlown[num]);
+                    cbArr2Box1M.Items.Add(SpksFlown[i]);
+                    cbArr2Box1C.Items.Add(SpksFlown[i]);
                 }
                 PanArr2GrM.Visible = false;
                 PanArr2GrC.Visible = false;
@@ -396,32 +396,32 @@ namespace ZALROTO {
                 {
                     tbArr1Del.Text = Arr1Del.ToString(Form03);
                 }
-                for (num = 0; num < nArr1BoxNum; num++)
+                for (i = 0; i < nArr1BoxNum; i++)
                 {
                     // Attenuation is stored positive and shown as negative gain, for example an
                     // Arr1Att of 3 appears as "-3". The loop relies on nArr1BoxNum having been
                     // restored by ArrNumBoxChange above.
-                    if ((int)Arr1Att[num] == Arr1Att[num])
+                    if ((int)Arr1Att[i] == Arr1Att[i])
                     {
-                        tbArr1GainBoxes[num].Text = (-Arr1Att[num]).ToString();
+                        tbArr1GainBoxes[i].Text = (-Arr1Att[i]).ToString();
                     }
                     else
                     {
-                        tbArr1GainBoxes[num].Text = (-Arr1Att[num]).ToString(Form01);
+                        tbArr1GainBoxes[i].Text = (-Arr1Att[i]).ToString(Form01);
                     }
                     // Throw mode 0 checks button column 2 and mode 1 checks column 1; any other
                     // value checks column 0.
-                    if (Arr1ThrowMode[num] == 0)
+                    if (Arr1ThrowMode[i] == 0)
                     {
-                        rbArr1Boxes[num, 2].Checked = true;
+                        rbArr1Boxes[i, 2].Checked = true;
                     }
-                    else if (Arr1ThrowMode[num] == 1)
+                    else if (Arr1ThrowMode[i] == 1)
                     {
-                        rbArr1Boxes[num, 1].Checked = true;
+                        rbArr1Boxes[i, 1].Checked = true;
                     }
                     else
                     {
-                        rbArr1Boxes[num, 0].Checked = true;
+                        rbArr1Boxes[i, 0].Checked = true;
                     }
                 }
                 pnlFrontRear1M.Visible = false;
@@ -437,27 +437,27 @@ namespace ZALROTO {
                 {
                     tbArr2Del.Text = Arr2Del.ToString(Form03);
                 }
-                for (num = 0; num < nArr2BoxNum; num++)
+                for (i = 0; i < nArr2BoxNum; i++)
                 {
-                    if ((int)Arr2Att[num] == Arr2Att[num])
+                    if ((int)Arr2Att[i] == Arr2Att[i])
                     {
-                        tbArr2GainBoxes[num].Text = (-Arr2Att[num]).ToString();
+                        tbArr2GainBoxes[i].Text = (-Arr2Att[i]).ToString();
                     }
                     else
                     {
-                        tbArr2GainBoxes[num].Text = (-Arr2Att[num]).ToString(Form01);
+                        tbArr2GainBoxes[i].Text = (-Arr2Att[i]).ToString(Form01);
                     }
-                    if (Arr2ThrowMode[num] == 0)
+                    if (Arr2ThrowMode[i] == 0)
                     {
-                        rbArr2Boxes[num, 2].Checked = true;
+                        rbArr2Boxes[i, 2].Checked = true;
                     }
-                    else if (Arr2ThrowMode[num] == 1)
+                    else if (Arr2ThrowMode[i] == 1)
                     {
-                        rbArr2Boxes[num, 1].Checked = true;
+                        rbArr2Boxes[i, 1].Checked = true;
                     }
                     else
                     {
-                        rbArr2Boxes[num, 0].Checked = true;
+                        rbArr2Boxes[i, 0].Checked = true;
                     }
                 }
                 pnlFrontRear2M.Visible = false;
@@ -482,37 +482,37 @@ namespace ZALROTO {
                 // leaves that box's selection unchanged.
                 if (nArr1BoxNum > 1)
                 {
-                    for (num = 1; num < nArr1BoxNum; num++)
+                    for (i = 1; i < nArr1BoxNum; i++)
                     {
-                        if (Arr1Boxes[num] == 0)
+                        if (Arr1Boxes[i] == 0)
                         {
-                            cbArr1BoxesM[num].SelectedItem = SpksFlown[0];
-                            cbArr1BoxesC[num].SelectedItem = SpksFlown[0];
+                            cbArr1BoxesM[i].SelectedItem = SpksFlown[0];
+                            cbArr1BoxesC[i].SelectedItem = SpksFlown[0];
                         }
-                        else if (Arr1Boxes[num] == BoxTypes.VRX932LA_1)
+                        else if (Arr1Boxes[i] == BoxTypes.VRX932LA_1)
                         {
-                            cbArr1BoxesM[num].SelectedItem = SpksFlown[1];
-                            cbArr1BoxesC[num].SelectedItem = SpksFlown[1];
+                            cbArr1BoxesM[i].SelectedItem = SpksFlown[1];
+                            cbArr1BoxesC[i].SelectedItem = SpksFlown[1];
                         }
-                        else if (Arr1Boxes[num] == BoxTypes.VRX928LA)
+                        else if (Arr1Boxes[i] == BoxTypes.VRX928LA)
                         {
-                            cbArr1BoxesM[num].SelectedItem = SpksFlown[2];
-                            cbArr1BoxesC[num].SelectedItem = SpksFlown[2];
+                            cbArr1BoxesM[i].SelectedItem = SpksFlown[2];
+                            cbArr1BoxesC[i].SelectedItem = SpksFlown[2];
                         }
-                        else if (Arr1Boxes[num] == BoxTypes.VRX918SP)
+                        else if (Arr1Boxes[i] == BoxTypes.VRX918SP)
                         {
-                            cbArr1BoxesM[num].SelectedItem = SpksFlown[3];
-                            cbArr1BoxesC[num].SelectedItem = SpksFlown[3];
+                            cbArr1BoxesM[i].SelectedItem = SpksFlown[3];
+                            cbArr1BoxesC[i].SelectedItem = SpksFlown[3];
                         }
-                        else if (Arr1Boxes[num] == BoxTypes.VRX918S)
+                        else if (Arr1Boxes[i] == BoxTypes.VRX918S)
                         {
-                            cbArr1BoxesM[num].SelectedItem = SpksFlown[4];
-                            cbArr1BoxesC[num].SelectedItem = SpksFlown[4];
+                            cbArr1BoxesM[i].SelectedItem = SpksFlown[4];
+                            cbArr1BoxesC[i].SelectedItem = SpksFlown[4];
                         }
-                        else if (Arr1Boxes[num] == BoxTypes.VRX915S)
+                        else if (Arr1Boxes[i] == BoxTypes.VRX915S)
                         {
-                            cbArr1BoxesM[num].SelectedItem = SpksFlown[5];
-                            cbArr1BoxesC[num].SelectedItem = SpksFlown[5];
+                            cbArr1BoxesM[i].SelectedItem = SpksFlown[5];
+                            cbArr1BoxesC[i].SelectedItem = SpksFlown[5];
                         }
                     }
                 }
@@ -531,37 +531,37 @@ namespace ZALROTO {
                 }
                 if (nArr2BoxNum > 1)
                 {
-                    for (num = 1; num < nArr2BoxNum; num++)
+                    for (i = 1; i < nArr2BoxNum; i++)
                     {
-                        if (Arr2Boxes[num] == 0)
+                        if (Arr2Boxes[i] == 0)
                         {
-                            cbArr2BoxesM[num].SelectedItem = SpksFlown[0];
-                            cbArr2BoxesC[num].SelectedItem = SpksFlown[0];
+                            cbArr2BoxesM[i].SelectedItem = SpksFlown[0];
+                            cbArr2BoxesC[i].SelectedItem = SpksFlown[0];
                         }
-                        else if (Arr2Boxes[num] == BoxTypes.VRX932LA_1)
+                        else if (Arr2Boxes[i] == BoxTypes.VRX932LA_1)
                         {
-                            cbArr2BoxesM[num].SelectedItem = SpksFlown[1];
-                            cbArr2BoxesC[num].SelectedItem = SpksFlown[1];
+                            cbArr2BoxesM[i].SelectedItem = SpksFlown[1];
+                            cbArr2BoxesC[i].SelectedItem = SpksFlown[1];
                         }
-                        else if (Arr2Boxes[num] == BoxTypes.VRX928LA)
+                        else if (Arr2Boxes[i] == BoxTypes.VRX928LA)
                         {
-                            cbArr2BoxesM[num].SelectedItem = SpksFlown[2];
-                            cbArr2BoxesC[num].SelectedItem = SpksFlown[2];
+                            cbArr2BoxesM[i].SelectedItem = SpksFlown[2];
+                            cbArr2BoxesC[i].SelectedItem = SpksFlown[2];
                         }
-                        else if (Arr2Boxes[num] == BoxTypes.VRX918SP)
+                        else if (Arr2Boxes[i] == BoxTypes.VRX918SP)
                         {
-                            cbArr2BoxesM[num].SelectedItem = SpksFlown[3];
-                            cbArr2BoxesC[num].SelectedItem = SpksFlown[3];
+                            cbArr2BoxesM[i].SelectedItem = SpksFlown[3];
+                            cbArr2BoxesC[i].SelectedItem = SpksFlown[3];
                         }
-                        else if (Arr2Boxes[num] == BoxTypes.VRX918S)
+                        else if (Arr2Boxes[i] == BoxTypes.VRX918S)
                         {
-                            cbArr2BoxesM[num].SelectedItem = SpksFlown[4];
-                            cbArr2BoxesC[num].SelectedItem = SpksFlown[4];
+                            cbArr2BoxesM[i].SelectedItem = SpksFlown[4];
+                            cbArr2BoxesC[i].SelectedItem = SpksFlown[4];
                         }
-                        else if (Arr2Boxes[num] == BoxTypes.VRX915S)
+                        else if (Arr2Boxes[i] == BoxTypes.VRX915S)
                         {
-                            cbArr2BoxesM[num].SelectedItem = SpksFlown[5];
-                            cbArr2BoxesC[num].SelectedItem = SpksFlown[5];
+                            cbArr2BoxesM[i].SelectedItem = SpksFlown[5];
+                            cbArr2BoxesC[i].SelectedItem = SpksFlown[5];
                         }
                     }
                 }
@@ -613,18 +613,18 @@ namespace ZALROTO {
                 // ground box count, and only then overwritten with the flown filters for the flown
                 // box count. Reversing these two loops would save flown filters into the ground
                 // set.
-                for (num = 0; num < nArr1BoxNumGr; num++)
+                for (i = 0; i < nArr1BoxNumGr; i++)
                 {
-                    for (int num2 = 0; num2 < FilterCount; num2++)
+                    for (int j = 0; j < FilterCount; j++)
                     {
-                        FltsGr1[num, num2] = FltsCalc1[num, num2];
+                        FltsGr1[i, j] = FltsCalc1[i, j];
                     }
                 }
-                for (num = 0; num < nArr1BoxNum; num++)
+                for (i = 0; i < nArr1BoxNum; i++)
                 {
-                    for (int num2 = 0; num2 < FilterCount; num2++)
+                    for (int j = 0; j < FilterCount; j++)
                     {
-                        FltsCalc1[num, num2] = Flts1[num, num2];
+                        FltsCalc1[i, j] = Flts1[i, j];
                     }
                 }
                 panelGroup1M.Refresh();
@@ -664,18 +664,18 @@ namespace ZALROTO {
                         cbRearPoint.Enabled = false;
                     }
                 }
-                for (num = 0; num < nArr2BoxNumGr; num++)
+                for (i = 0; i < nArr2BoxNumGr; i++)
                 {
-                    for (int num2 = 0; num2 < FilterCount; num2++)
+                    for (int j = 0; j < FilterCount; j++)
                     {
-                        FltsGr2[num, num2] = FltsCalc2[num, num2];
+                        FltsGr2[i, j] = FltsCalc2[i, j];
                     }
                 }
-                for (num = 0; num < nArr2BoxNum; num++)
+                for (i = 0; i < nArr2BoxNum; i++)
                 {
-                    for (int num2 = 0; num2 < FilterCount; num2++)
+                    for (int j = 0; j < FilterCount; j++)
                     {
-                        FltsCalc2[num, num2] = Flts2[num, num2];
+                        FltsCalc2[i, j] = Flts2[i, j];
                     }
                 }
                 panelGroup2M.Refresh();

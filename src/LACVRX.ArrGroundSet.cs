@@ -121,16 +121,16 @@ namespace ZALROTO
 				// hidden in ground mode, and line up with the delay column; the label sits 4
 				// pixels lower to align with the text box.
 				Point location = this.btnArr1BoxEQ5M.Location;
-				int num = location.Y;
-				this.tbArr1SubNumM.Location = new Point(this.tbArr1Del.Location.X, num);
-				this.vsbArr1SubNumM.Location = new Point(this.vsbArr1Del.Location.X, num);
-				this.lblArr1SubNumM.Location = new Point(this.lblArr1Del.Location.X, num + 4);
+				int rowY = location.Y;
+				this.tbArr1SubNumM.Location = new Point(this.tbArr1Del.Location.X, rowY);
+				this.vsbArr1SubNumM.Location = new Point(this.vsbArr1Del.Location.X, rowY);
+				this.lblArr1SubNumM.Location = new Point(this.lblArr1Del.Location.X, rowY + 4);
 				this.tbArr1SubNumM.Visible = true;
 				this.vsbArr1SubNumM.Visible = true;
 				this.lblArr1SubNumM.Visible = true;
-				this.tbArr1SubNumC.Location = new Point(this.tbArr1Del.Location.X, num);
-				this.vsbArr1SubNumC.Location = new Point(this.vsbArr1Del.Location.X, num);
-				this.lblArr1SubNumC.Location = new Point(this.lblArr1Del.Location.X, num + 4);
+				this.tbArr1SubNumC.Location = new Point(this.tbArr1Del.Location.X, rowY);
+				this.vsbArr1SubNumC.Location = new Point(this.vsbArr1Del.Location.X, rowY);
+				this.lblArr1SubNumC.Location = new Point(this.lblArr1Del.Location.X, rowY + 4);
 				this.tbArr1SubNumC.Visible = true;
 				this.vsbArr1SubNumC.Visible = true;
 				this.lblArr1SubNumC.Visible = true;
@@ -177,16 +177,16 @@ namespace ZALROTO
 			else
 			{
 				Point location = this.btnArr2BoxEQ5M.Location;
-				int num = location.Y;
-				this.tbArr2SubNumM.Location = new Point(this.tbArr2Del.Location.X, num);
-				this.vsbArr2SubNumM.Location = new Point(this.vsbArr2Del.Location.X, num);
-				this.lblArr2SubNumM.Location = new Point(this.lblArr2Del.Location.X, num + 4);
+				int rowY = location.Y;
+				this.tbArr2SubNumM.Location = new Point(this.tbArr2Del.Location.X, rowY);
+				this.vsbArr2SubNumM.Location = new Point(this.vsbArr2Del.Location.X, rowY);
+				this.lblArr2SubNumM.Location = new Point(this.lblArr2Del.Location.X, rowY + 4);
 				this.tbArr2SubNumM.Visible = true;
 				this.vsbArr2SubNumM.Visible = true;
 				this.lblArr2SubNumM.Visible = true;
-				this.tbArr2SubNumC.Location = new Point(this.tbArr2Del.Location.X, num);
-				this.vsbArr2SubNumC.Location = new Point(this.vsbArr2Del.Location.X, num);
-				this.lblArr2SubNumC.Location = new Point(this.lblArr2Del.Location.X, num + 4);
+				this.tbArr2SubNumC.Location = new Point(this.tbArr2Del.Location.X, rowY);
+				this.vsbArr2SubNumC.Location = new Point(this.vsbArr2Del.Location.X, rowY);
+				this.lblArr2SubNumC.Location = new Point(this.lblArr2Del.Location.X, rowY + 4);
 				this.tbArr2SubNumC.Visible = true;
 				this.vsbArr2SubNumC.Visible = true;
 				this.lblArr2SubNumC.Visible = true;
@@ -852,36 +852,36 @@ namespace ZALROTO
 			{
 				this.tbArr1BoxNumC_Leave(this.tbArr1BoxNumC, new EventArgs());
 			}
-			int num;
-			int num2;
+			int count;
+			int maxCount;
 			// The limits are 7 boxes when flown, 2 on a pole and 4 when ground-stacked, with a
 			// minimum of 1.
 			if (this.bArr1Flown)
 			{
-				num = this.nArr1BoxNum;
-				num2 = 7;
+				count = this.nArr1BoxNum;
+				maxCount = 7;
 			}
 			else
 			{
-				num = this.nArr1BoxNumGr;
+				count = this.nArr1BoxNumGr;
 				if (this.bArr1Pole)
 				{
-					num2 = 2;
+					maxCount = 2;
 				}
 				else
 				{
-					num2 = 4;
+					maxCount = 4;
 				}
 			}
-			// flag records whether a box was added, since that decides which way the ground angle
-			// moves.
-			bool flag = true;
+			// bAdded records whether a box was added, since that decides which way the ground
+			// angle moves.
+			bool bAdded = true;
 			if (e.Type == ScrollEventType.SmallDecrement)
 			{
-				if (num < num2)
+				if (count < maxCount)
 				{
-					num++;
-					this.tbArr1BoxNumM.Text = num.ToString();
+					count++;
+					this.tbArr1BoxNumM.Text = count.ToString();
 					this.tbArr1BoxNumC.Text = this.tbArr1BoxNumM.Text;
 				}
 				else
@@ -889,12 +889,12 @@ namespace ZALROTO
 					return;
 				}
 			}
-			else if (e.Type == ScrollEventType.SmallIncrement && num > 1)
+			else if (e.Type == ScrollEventType.SmallIncrement && count > 1)
 			{
-				num--;
-				this.tbArr1BoxNumM.Text = num.ToString();
+				count--;
+				this.tbArr1BoxNumM.Text = count.ToString();
 				this.tbArr1BoxNumC.Text = this.tbArr1BoxNumM.Text;
-				flag = false;
+				bAdded = false;
 			}
 			else
 			{
@@ -915,7 +915,7 @@ namespace ZALROTO
 					{
 						this.SA1Gr = -2.5f;
 					}
-					if (num == 2)
+					if (count == 2)
 					{
 						this.SA1Gr += 15f;
 					}
@@ -924,7 +924,7 @@ namespace ZALROTO
 				{
 					// When stacked, each added box raises the angle by 15 and each removed box
 					// lowers it by 15, for example -15 becomes 0 after one addition.
-					if (flag)
+					if (bAdded)
 					{
 						this.SA1Gr += 15f;
 					}

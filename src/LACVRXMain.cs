@@ -730,15 +730,14 @@ namespace ZALROTO
 				int nn, nn1;
 				// The library layout has room for 7 boxes per array. Flown arrays index Arr1Boxes
 				// etc. directly for all 7 slots, so those arrays must hold at least 7 entries.
-				const int num = 7;
-				BoxTypes[] AllBox1 = new BoxTypes[num];
-				BoxTypes[] AllBox2 = new BoxTypes[num];
-				float[] AllAtt1 = new float[num];
-				float[] AllAtt2 = new float[num];
-				int[] AllThrow1 = new int[num];
-				int[] AllThrow2 = new int[num];
+				BoxTypes[] AllBox1 = new BoxTypes[nMaxBoxNum];
+				BoxTypes[] AllBox2 = new BoxTypes[nMaxBoxNum];
+				float[] AllAtt1 = new float[nMaxBoxNum];
+				float[] AllAtt2 = new float[nMaxBoxNum];
+				int[] AllThrow1 = new int[nMaxBoxNum];
+				int[] AllThrow2 = new int[nMaxBoxNum];
 
-				for (nn = 0; nn < num; nn++)
+				for (nn = 0; nn < nMaxBoxNum; nn++)
 				{
 					AllBox1[nn] = BoxTypes.None;
 					AllBox2[nn] = BoxTypes.None;
@@ -790,7 +789,7 @@ namespace ZALROTO
 				}
 
 				//----------------------------------------------------------
-				for (nn = 0; nn < num; nn++)
+				for (nn = 0; nn < nMaxBoxNum; nn++)
 				{
 					// IPValue layout: 20..26 box types of array 1, 30..36 of array 2, 40..46 and
 					// 50..56 attenuations in tenths, 60..66 and 70..76 throw modes. Unused slots

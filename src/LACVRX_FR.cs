@@ -636,7 +636,7 @@ namespace ZALROTO
             GL.glLineWidth(2f);
 
             // outer circle
-            double num = 2 * Math.PI / 16;
+            double dAng = 2 * Math.PI / 16;
             // The marker radius scales with room height, RH/65, so markers keep the same apparent
             // size at any zoom. It is scaled to feet when needed, and by 1.25 for type 2.
             size = RH / 65;
@@ -653,7 +653,7 @@ namespace ZALROTO
             double angle;
             for (i = 0; (i <= 15); i++)
             {
-                angle = num * i;
+                angle = dAng * i;
                 Xp = (float)(Xc + size * Math.Cos(angle));
                 Yp = (float)(Yc + size * Math.Sin(angle));
                 GL.glVertex3f(Xp, 0f, Yp);
@@ -668,7 +668,7 @@ namespace ZALROTO
             GL.glBegin(2);
             for (i = 0; (i <= 15); i++)
             {
-                angle = num * i;
+                angle = dAng * i;
                 Xp = (float)(Xc + size * Math.Cos(angle));
                 Yp = (float)(Yc + size * Math.Sin(angle));
                 GL.glVertex3f(Xp, 0, Yp);
@@ -688,7 +688,7 @@ namespace ZALROTO
             GL.glLineWidth(3f);
 
             // outer circle
-            double num = 2 * Math.PI / 16;
+            double dAng = 2 * Math.PI / 16;
             size = RH / 75;
             if (nUnits == 2)
             {
@@ -702,7 +702,7 @@ namespace ZALROTO
             double angle;
             for (i = 0; (i <= 15); i++)
             {
-                angle = num * i;
+                angle = dAng * i;
                 Xp = (float)(Xc + size * Math.Cos(angle));
                 Yp = (float)(Yc + size * Math.Sin(angle));
                 // The ring is placed at y -0.5, between the plane and the overlays.
