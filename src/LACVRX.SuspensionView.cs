@@ -432,8 +432,8 @@ namespace ZALROTO
                 }
                 else
                 {
-                    // This uses CGXYaxisX1 for both arrays, unlike the feet branch, which picks
-                    // CGXaxis1 or CGXaxis2 by bArr1Draw.
+                    // CGXYaxisX1 already holds the drawn array's centre of gravity in metres
+                    // (DrawArrayBoxes picks it by bArr1Draw), so both arrays use it here.
                     this.XmaxPl = (this.CGXYaxisX1 + (this.Xsc2 / 2f));
                 }
                 this.YmaxPl = 1f;
