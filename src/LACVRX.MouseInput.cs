@@ -455,7 +455,7 @@ namespace ZALROTO
             float dX, dY, dXw, dYw, ww, wwf;
             double phi;
             float fWr1, fWr2, fWr, fWrp;
-            float fOff, fMXb, fMYb, fBB, fArr1Btm;
+            float fOff, fMXb, fMYb, fBB, fHook2Y;
             if (e.Button == MouseButtons.Left)
             {
                 // Dragging the seat applies only in the GL plot and only when no array hook is
@@ -755,11 +755,11 @@ namespace ZALROTO
                 fOff = RW / 100f;
                 if (nUnits == 2)
                     fOff *= m2Ft;
-                // fBB and fArr1Btm are used here to hold array 2's hook coordinates.
+                // fBB and fHook2Y hold array 2's hook coordinates here.
                 fMXb = Arr1TopX;
                 fMYb = Arr1TopY;
                 fBB = Arr2TopX;
-                fArr1Btm = Arr2TopY;
+                fHook2Y = Arr2TopY;
                 if (!bArr1Flown)
                 {
                     fMXb = Arr1GrTopX;
@@ -768,7 +768,7 @@ namespace ZALROTO
                 if (!bArr2Flown)
                 {
                     fBB = Arr2GrTopX;
-                    fArr1Btm = Arr2GrTopY;
+                    fHook2Y = Arr2GrTopY;
                 }
                 // Array 1 is tested first, so when both hooks lie within the tolerance, array 1 is
                 // the one grabbed. Selecting one hook clears the other, so only one can be held at
@@ -788,7 +788,7 @@ namespace ZALROTO
                             panelRoom.Refresh();
                     }
                 }
-                else if (Distance(X0, Y0, fBB, fArr1Btm) < fOff && bArr2) // select array #2 top hook
+                else if (Distance(X0, Y0, fBB, fHook2Y) < fOff && bArr2) // select array #2 top hook
                 {
                     if (!bArr2Sel && !cbLockSp.Checked)
                     {
@@ -796,7 +796,7 @@ namespace ZALROTO
                         if (bArr1Sel)
                             bArr1Sel = false;
                         mXb = fBB;
-                        mYb = fArr1Btm;
+                        mYb = fHook2Y;
                         if (nType == 1)
                             GLwin.Refresh();
                         else
