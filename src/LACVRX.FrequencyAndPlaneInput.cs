@@ -771,28 +771,25 @@ namespace ZALROTO
                     return;
                 float dX;
                 // Polar input turns a distance and an angle around the lock point into end X and
-                // Y. Editing one of them reads its partner from the other text box.
+                // Y. Editing one of them reads its partner from the text box two fields along, and
+                // non-numeric text there stops the edit with a message.
+                float partner;
+                if (!float.TryParse(tbPlArr[i, (j + 2) % 4].Text, out partner))
+                {
+                    MessageBox.Show("Error! Please reenter value for distance.");
+                    tb.Focus(); tb.SelectAll();
+                    return;
+                }
                 if (j == 0)
                 {
-                    // Non-numeric text in the partner box stops the edit with a message.
-                    if (!float.TryParse(tbPlArr[i, 2].Text, out dX))
-                    {
-                        MessageBox.Show("Error! Please reenter value for distance.");
-                        tb.Focus(); tb.SelectAll();
-                        return;
-                    }
+                    dX = partner;
                     PlaneCoords[i, 0] = SLockX + (float)(d * Math.Cos(dX * DegRad));
                     PlaneCoords[i, 2] = SLockY + (float)(d * Math.Sin(dX * DegRad));
                 }
                 else
                     if (j == 1)
                     {
-                        if (!float.TryParse(tbPlArr[i, 3].Text, out dX))
-                        {
-                            MessageBox.Show("Error! Please reenter value for distance.");
-                            tb.Focus(); tb.SelectAll();
-                            return;
-                        }
+                        dX = partner;
                         PlaneCoords[i, 1] = SLockX + (float)(d * Math.Cos(dX * DegRad));
                         PlaneCoords[i, 3] = SLockY + (float)(d * Math.Sin(dX * DegRad));
                     }
@@ -800,12 +797,7 @@ namespace ZALROTO
                         if (j == 2)
                         {
                             dX = d;
-                            if (!float.TryParse(tbPlArr[i, 0].Text, out d))
-                            {
-                                MessageBox.Show("Error! Please reenter value for distance.");
-                                tb.Focus(); tb.SelectAll();
-                                return;
-                            }
+                            d = partner;
                             if (nUnits == 2)
                                 d *= m2Ft;
                             PlaneCoords[i, 0] = SLockX + (float)(d * Math.Cos(dX * DegRad));
@@ -815,12 +807,7 @@ namespace ZALROTO
                             if (j == 3)
                             {
                                 dX = d;
-                                if (!float.TryParse(tbPlArr[i, 1].Text, out d))
-                                {
-                                    MessageBox.Show("Error! Please reenter value for distance.");
-                                    tb.Focus(); tb.SelectAll();
-                                    return;
-                                }
+                                d = partner;
                                 if (nUnits == 2)
                                     d *= m2Ft;
                                 PlaneCoords[i, 1] = SLockX + (float)(d * Math.Cos(dX * DegRad));
