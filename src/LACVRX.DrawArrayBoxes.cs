@@ -769,11 +769,12 @@ namespace ZALROTO
                         theta = -SA2 * DegRad;
                         if (nArr2BoxNum > 1)
                         {
-                            // Unlike array 1, array 2 adds 15 degrees for every box after the
-                            // first, whatever its type.
                             for (j = 1; j < nArr2BoxNum; j++)
                             {
-                                theta = theta + 15 * DegRad;
+                                if (Arr2Boxes[j] <= BoxTypes.VRX928LA)
+                                {
+                                    theta = theta + 15 * DegRad;
+                                }
                             }
                         }
                         if (Arr2Boxes[0] <= BoxTypes.VRX928LA)

@@ -246,6 +246,21 @@ namespace LACVRX.Tests
 			Type(form, "tbArr2BoxNumC", "2");
 			Assert.Equal(height1, form.Get<float>("ArrayHeight1"));
 			Assert.Equal(depth1, form.Get<float>("ArrayDepth1"));
+
+			// Flown subwoofers add no splay, so the lower frame's holes under three 918S lie alike
+			// in both arrays.
+			foreach (int a in new[] { 2, 1 })
+			{
+				form.Get<ComboBox>("cbArr" + a + "Box1C").SelectedIndex = 4; // 918S
+				Type(form, "tbArr" + a + "BoxNumC", "3");
+				form.Get<ComboBox>("cbArr" + a + "Box2C").SelectedIndex = 1; // 918S
+				form.Get<ComboBox>("cbArr" + a + "Box3C").SelectedIndex = 1;
+				cbFrame.SelectedIndex = 3;
+				form.Get<Control>("panelPlotA").Refresh();
+				form.Call("Arr1LampC_MouseClick", form.Get<Control>("Arr1LampC"), new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+			}
+			Assert.Equal(form.Get<float[]>("BHX1"), form.Get<float[]>("BHX2"));
+			Assert.Equal(form.Get<float[]>("BHY1"), form.Get<float[]>("BHY2"));
 			Finish(form);
 		}
 
