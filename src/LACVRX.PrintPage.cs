@@ -238,11 +238,23 @@ namespace ZALROTO
             string StrRrFigPntLoad;
             string StrTotalWeightSusp;
             string StrBoxRigInfo;
+            bool bFlown;
+            float fTopY;
+            float fMinY;
+            float[] TopFrameY;
+            float[] BottomFrameY;
+            PointF[,] BoxesCoords;
 
             if (nArr == 1)
             {
                 Frame = Arr1Frame;
                 nBoxNum = nArr1BoxNum;
+                bFlown = bArr1Flown;
+                fTopY = Arr1TopY;
+                fMinY = ArrayMinY1;
+                TopFrameY = TopFrameY1;
+                BottomFrameY = BottomFrameY1;
+                BoxesCoords = BoxesCoords1;
                 fSA = SA1;
                 nFrontPoint = FrontRigPoint1;
                 nRearPoint = RearRigPoint1;
@@ -259,6 +271,12 @@ namespace ZALROTO
             {
                 Frame = Arr2Frame;
                 nBoxNum = nArr2BoxNum;
+                bFlown = bArr2Flown;
+                fTopY = Arr2TopY;
+                fMinY = ArrayMinY2;
+                TopFrameY = TopFrameY2;
+                BottomFrameY = BottomFrameY2;
+                BoxesCoords = BoxesCoords2;
                 fSA = SA2;
                 nFrontPoint = FrontRigPoint2;
                 nRearPoint = RearRigPoint2;
@@ -387,61 +405,61 @@ namespace ZALROTO
                 }
 
                 float tempVal;
-                // The elevation cells are filled only when nUnits is 1. They always use the
-                // array-1 fields and rectangles, whatever Num and nArr are.
+                // The elevation cells are filled only when nUnits is 1. They take array nArr's
+                // values and slot Num's rectangles.
                 if (nUnits == 1) //ft
                 {
                     // Bottom elevation is the array's top Y plus its lowest relative Y
-                    // (ArrayMinY1).
-                    tempVal = Arr1TopY + ArrayMinY1;
-                    DrawTextOffset(grPr, PrOut.rBottomElev1, tempVal.ToString(Form01) + " ft", fnt);
+                    // (ArrayMinY1 or ArrayMinY2).
+                    tempVal = fTopY + fMinY;
+                    DrawTextOffset(grPr, Num == 1 ? PrOut.rBottomElev1 : PrOut.rBottomElev2, tempVal.ToString(Form01) + " ft", fnt);
 
                     // The high point starts at the top frame's higher corner (the larger of
-                    // TopFrameY1[2] and [3]) when there is an array frame on top, otherwise at
-                    // Arr1TopY. It is then raised to any higher box or bottom-frame corner. When
-                    // the array is not flown, the high point is just Arr1TopY.
-                    if (bArr1Flown)
+                    // TopFrameY[2] and [3]) when there is an array frame on top, otherwise at
+                    // the array's top Y. It is then raised to any higher box or bottom-frame
+                    // corner. When the array is not flown, the high point is just its top Y.
+                    if (bFlown)
                     {
                         if (Frame == FrameOptions.ARRAYFRAME || Frame == FrameOptions.BOTH)
                         {
 
-                            if (TopFrameY1[2] > TopFrameY1[3])
+                            if (TopFrameY[2] > TopFrameY[3])
                             {
-                                tempVal = Arr1TopY + TopFrameY1[2];
+                                tempVal = fTopY + TopFrameY[2];
                             }
                             else
                             {
-                                tempVal = Arr1TopY + TopFrameY1[3];
+                                tempVal = fTopY + TopFrameY[3];
                             }
                         }
                         else
                         {
-                            tempVal = Arr1TopY;
+                            tempVal = fTopY;
                         }
 
-                        // BoxesCoords1 row nArr1BoxNum - 1 is the last box, so nArr1BoxNum must be
+                        // BoxesCoords row nBoxNum - 1 is the last box, so nBoxNum must be
                         // at least 1 here.
-                        if (tempVal < BoxesCoords1[nArr1BoxNum - 1, 2].Y)
+                        if (tempVal < BoxesCoords[nBoxNum - 1, 2].Y)
                         {
-                            tempVal = BoxesCoords1[nArr1BoxNum - 1, 2].Y;
+                            tempVal = BoxesCoords[nBoxNum - 1, 2].Y;
                         }
 
-                        // Only layouts with a bottom array frame add its height (BottomFrameY1[3])
+                        // Only layouts with a bottom array frame add its height (BottomFrameY[3])
                         // on top of the last box's corner 3.
                         if (Frame == FrameOptions.BOTH || Frame == FrameOptions.EYEBOLT_ARRAYFRAME)
                         {
-                            if (tempVal < BoxesCoords1[nArr1BoxNum - 1, 3].Y + BottomFrameY1[3])
+                            if (tempVal < BoxesCoords[nBoxNum - 1, 3].Y + BottomFrameY[3])
                             {
-                                tempVal = BoxesCoords1[nArr1BoxNum - 1, 3].Y + BottomFrameY1[3];
+                                tempVal = BoxesCoords[nBoxNum - 1, 3].Y + BottomFrameY[3];
                             }
                         }
                     }
                     else
                     {
-                        tempVal = Arr1TopY;
+                        tempVal = fTopY;
                     }
                     // Form01 sets how many decimals the feet values get.
-                    DrawTextOffset(grPr, PrOut.rHighPoint1, tempVal.ToString(Form01) + " ft", fnt);
+                    DrawTextOffset(grPr, Num == 1 ? PrOut.rHighPoint1 : PrOut.rHighPoint2, tempVal.ToString(Form01) + " ft", fnt);
                 }
             }
         }

@@ -31,8 +31,20 @@ namespace LACVRX.Tests
 				g.Clear(Color.White);
 				var args = new PrintPageEventArgs(g, new Rectangle(100, 100, 900, 650), new Rectangle(0, 0, 1100, 850), new PageSettings());
 				form.Get<PrintDocument>("prnDoc").Call("OnPrintPage", args);
+				PageTransform = g.Transform;
 			}
 			return page;
+		}
+
+		static System.Drawing.Drawing2D.Matrix PageTransform;
+
+		// Dark pixels inside one of the printout's cells, placed on the page as it was printed.
+		static int InkIn(Bitmap page, ZALROTO.LACVRX form, string cell)
+		{
+			var r = form.Get<object>("PrOut").Get<Rectangle>(cell);
+			var corners = new[] { new Point(r.Left + 2, r.Top + 2), new Point(r.Right - 2, r.Bottom - 2) };
+			PageTransform.TransformPoints(corners);
+			return DarkPixels(page.Clone(Rectangle.FromLTRB(corners[0].X, corners[0].Y, corners[1].X, corners[1].Y), page.PixelFormat));
 		}
 
 		// Mono's X11 clipboard does not hand an image back to the program that holds it
@@ -54,6 +66,13 @@ namespace LACVRX.Tests
 
 			Assert.True(untitled > 2000, "report drawn: " + untitled);
 			Assert.True(titled > untitled + 50, titled + " vs " + untitled);
+
+			// With both arrays on, the second column has its own elevations.
+			form.Call("Arr2LampM_MouseClick", form.Get<Panel>("Arr2LampM"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+			Assert.True(form.Get<bool>("bArr2"));
+			var both = PrintedPage(form);
+			Assert.True(InkIn(both, form, "rBottomElev2") > 20);
+			Assert.True(InkIn(both, form, "rHighPoint2") > 20);
 			CloseUnchanged(form);
 		}
 
