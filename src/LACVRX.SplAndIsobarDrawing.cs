@@ -623,7 +623,7 @@ namespace ZALROTO
                             }
                             else if ((i == 3))
                             {
-                                if ((bCr[3]))
+                                if ((bCr[2]))
                                 {
                                     pntsSPL = new System.Drawing.PointF[nCol + 1];
                                     bLSC = true;

@@ -77,6 +77,18 @@ namespace LACVRX.Tests
 				float[] other = Column(f.Get<float[][,]>("SPLpl0")[0], 13);
 				Assert.All(other, v => Assert.InRange(v, 60f, 140f));
 				Assert.NotEqual(moved, other);
+
+				// Four planes joined end to end: the last curve keeps its point at the third joint.
+				foreach (var end in new[] { "RrPl1 30 6", "FrPl2 30 6", "RrPl2 50 10", "FrPl3 50 10", "RrPl3 75 18", "FrPl4 75 18", "RrPl4 110 30" })
+				{
+					string[] v = end.Split(' ');
+					Enter(f, "tbDist" + v[0], v[1], "tbDist_Leave");
+					Enter(f, "tbHeight" + v[0], v[2], "tbDist_Leave");
+				}
+				Idle(f, "bgWorkerSPL");
+				f.Get<Panel>("panelRoom").Refresh();
+				Assert.True(f.Get<bool[]>("bCr")[2]);
+				Assert.Equal(f.Get<int[]>("nAngE")[3] - f.Get<int[]>("nAngS")[3] + 2, f.Get<PointF[]>("pntsSPL").Length);
 				CloseUnchanged(f);
 			}
 		}
