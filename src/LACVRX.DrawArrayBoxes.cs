@@ -1244,40 +1244,41 @@ namespace ZALROTO
                         p2_y = BoxesCoords2[i, 3].Y;
                     }
                     // This frame uses the top-frame sizes FrD and FrH, which are zero unless the
-                    // option is EYEBOLT_MAINFRAME or BOTH.
-                    z[0] = new PointF((float)((p2_x - XminPl) * Wgr), (float)((YmaxPl - p2_y) * Hgr));
+                    // option is EYEBOLT_MAINFRAME or BOTH. The stored feet are divided by fUnit, so
+                    // they map in the unit system shown.
+                    float fUnit = (nUnits == 1) ? 1f : m2Ft;
+                    z[0] = new PointF((float)((p2_x / fUnit - XminPl) * Wgr), (float)((YmaxPl - p2_y / fUnit) * Hgr));
                     float x_pt = p2_x - (float)(FrD * cosSA);
                     float y_pt = p2_y + (float)(FrD * sinSA);
-                    z[1] = new PointF((float)((x_pt - XminPl) * Wgr), (float)((YmaxPl - y_pt) * Hgr));
+                    z[1] = new PointF((float)((x_pt / fUnit - XminPl) * Wgr), (float)((YmaxPl - y_pt / fUnit) * Hgr));
                     float x_pp = x_pt - (float)(FrH * sinSA);
                     float y_pp = y_pt - (float)(FrH * cosSA);
-                    z[2] = new PointF((float)((x_pp - XminPl) * Wgr), (float)((YmaxPl - y_pp) * Hgr));
+                    z[2] = new PointF((float)((x_pp / fUnit - XminPl) * Wgr), (float)((YmaxPl - y_pp / fUnit) * Hgr));
                     float x_pt1 = p2_x - (float)(FrH * sinSA);
                     float y_pt1 = p2_y - (float)(FrH * cosSA);
-                    z[3] = new PointF((float)((x_pt1 - XminPl) * Wgr), (float)((YmaxPl - y_pt1) * Hgr));
+                    z[3] = new PointF((float)((x_pt1 / fUnit - XminPl) * Wgr), (float)((YmaxPl - y_pt1 / fUnit) * Hgr));
                     gr.DrawPolygon(bpen, z);
                     bpen.Dispose();
 
                     X = 0;
                     Y = 0;
                     // Holes computed here overwrite THX1/THY1, the same arrays the flown top frame
-                    // fills. This path has no unit conversion, so the values are mapped as they
-                    // are stored.
+                    // fills. They stay in feet and are divided by fUnit when mapped.
                     for (i = 0; i < nHoles; i++)
                     {
                         if (bArr1Draw == true)
                         {
                             THX1[i] = p2_x - (float)(Arr1FrameHolesX[i] * cosSA + Arr1FrameHolesY * sinSA);
                             THY1[i] = p2_y + (float)(Arr1FrameHolesX[i] * sinSA - Arr1FrameHolesY * cosSA);
-                            X = (float)((THX1[i] - XminPl) * Wgr);
-                            Y = (float)((YmaxPl - THY1[i]) * Hgr);
+                            X = (float)((THX1[i] / fUnit - XminPl) * Wgr);
+                            Y = (float)((YmaxPl - THY1[i] / fUnit) * Hgr);
                         }
                         else
                         {
                             THX2[i] = p2_x - (float)(Arr2FrameHolesX[i] * cosSA + Arr2FrameHolesY * sinSA);
                             THY2[i] = p2_y + (float)(Arr2FrameHolesX[i] * sinSA - Arr2FrameHolesY * cosSA);
-                            X = (float)((THX2[i] - XminPl) * Wgr);
-                            Y = (float)((YmaxPl - THY2[i]) * Hgr);
+                            X = (float)((THX2[i] / fUnit - XminPl) * Wgr);
+                            Y = (float)((YmaxPl - THY2[i] / fUnit) * Hgr);
                         }
                         PointF[] arrFrameHoles = new PointF[4];
                         arrFrameHoles[0].X = X;

@@ -275,6 +275,24 @@ namespace LACVRX.Tests
 			Assert.Equal((int)(form.Get<float>("FrFigPntLoad1") / 2.2046 + 0.5) + " kg", Label(form, "lblFrFigPntLoad"));
 			Assert.Equal((form.Get<float>("ArrayHeight1") / 3.281f).ToString("F02") + " m", Label(form, "lblArrayHeight"));
 			Assert.Equal("(kg)", Label(form, "lblCableWeight"));
+
+			// A ground stack without subs or pole is drawn in metres with its frame's holes too.
+			form.Call("Arr1Ground_MouseClick", form.Get<Control>("Arr1GroundC"), new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+			Type(form, "tbArr1SubNumC", "0");
+			form.Get<RadioButton>("rbArr1GrStC").Checked = true;
+			var panel = form.Get<Panel>("panelPlotA");
+			using (var view = new System.Drawing.Bitmap(panel.Width, panel.Height))
+			{
+				using (var g = System.Drawing.Graphics.FromImage(view))
+				{
+					g.Clear(System.Drawing.Color.White);
+					form.Call("panelPlotA_Paint", panel, new PaintEventArgs(g, panel.ClientRectangle));
+				}
+				float m2Ft = form.Get<float>("m2Ft");
+				int x = (int)((form.Get<float[]>("THX1")[0] / m2Ft - form.Get<float>("XminPl")) * form.Get<float>("Wgr"));
+				int y = (int)((form.Get<float>("YmaxPl") - form.Get<float[]>("THY1")[0] / m2Ft) * form.Get<float>("Hgr"));
+				Assert.True(view.GetPixel(x, y).GetBrightness() < 0.5f);
+			}
 			Finish(form);
 		}
 	}
