@@ -378,6 +378,7 @@ namespace ZALROTO {
                     }
                 }
             }
+            ClearGroupFlags(n, nMax);
             // CheckGroup runs only while the mapping tab is shown. On other tabs the group is
             // added without comparing or resetting any box settings. The selection is cleared in
             // both cases.
@@ -670,8 +671,20 @@ namespace ZALROTO {
         }
 
         /// <summary>
-        /// Removes bold from every label in use for the array in contMenuGroup.Tag. The bGrNum
-        /// flags and the anchor are left as they are.
+        /// Clears the selection flags of the first nMax boxes of array Narr, in the flown or
+        /// ground-stacked set in use, so a cleared or grouped selection joins no later group.
+        /// </summary>
+        private void ClearGroupFlags(int Narr, int nMax) {
+            if(Narr == 1) {
+                System.Array.Clear(bArr1Flown ? bArr1GroupNum : bArr1GroupNumGr, 0, nMax);
+            } else {
+                System.Array.Clear(bArr2Flown ? bArr2GroupNum : bArr2GroupNumGr, 0, nMax);
+            }
+        }
+
+        /// <summary>
+        /// Removes bold from every label in use for the array in contMenuGroup.Tag and clears
+        /// their bGrNum flags. The anchor is left as it is.
         /// </summary>
         private void clearSelectionToolStripMenuItem_Click(object sender, System.EventArgs e) {
             int n = 0;
@@ -696,6 +709,7 @@ namespace ZALROTO {
                     nMax = nArr2BoxNumGr;
                 }
             }
+            ClearGroupFlags(n, nMax);
             if(tabCntrMain.SelectedTab == tabMapping) {
                 if(n == 1) {
                     for(n = 0; n < nMax; ++n) {

@@ -239,6 +239,23 @@ namespace LACVRX.Tests
 				menu.Close();
 				form.Raise("clearSelectionToolStripMenuItem_Click", menu.Items[2]);
 				Assert.False(label.Font.Bold);
+
+				// Boxes picked with Ctrl after a cleared or grouped selection form a group alone.
+				var labels = form.Get<Label[]>("lblArr1BoxC_Arr");
+				var flags = form.Get<bool[]>("bArr1GroupNum");
+				var groups = form.Get<Collection<Collection<int>>>("colGroupsArr1");
+				foreach (var pair in new[] { new[] { 1, 2 }, new[] { 0, 3 } })
+				{
+					foreach (int n in pair)
+					{
+						labels[n].Font = new Font(labels[n].Font, FontStyle.Bold);
+						flags[n] = true;
+					}
+					form.Call("lblArr1BoxC_MouseClick", labels[pair[0]], Click(MouseButtons.Right, 1, 1));
+					menu.Close();
+					form.Raise("addGroupToolStripMenuItem_Click", menu.Items[0]);
+					Assert.Equal(pair.Select(n => n + 1), groups.Last());
+				}
 			}
 			finally
 			{
